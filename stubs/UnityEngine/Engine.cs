@@ -20,6 +20,8 @@ namespace UnityEngine
             SceneManager.Reset();
             Time.Reset();
             Input.Reset();
+            Physics.Reset();
+            Application.quitRequested = false;
             PlayerPrefs.UseStore(null);
             Errors.Clear();
         }
@@ -204,15 +206,16 @@ namespace UnityEngine
             if (o is GameObject g)
             {
                 foreach (Transform ch in g.transform.children.ToArray()) DestroyNow(ch.go);
-                foreach (Component c in g.comps.ToArray()) DestroyNow(c);
+                foreach (Component c in g.comps.ToArray())
+                    if (!(c is Transform)) DestroyNow(c);
                 g.transform.parentT?.children.Remove(g.transform);
-                g.destroyed = true;
+                g.transform.destroyed = g.destroyed = true;
                 objects.Remove(g);
             }
+            else if (o is Transform) Console.Error.WriteLine("Can't destroy Transform component");
             else if (o is Component c)
             {
-                if (c is Transform) { if (!c.go.destroyed) { DestroyNow(c.go); return; } }
-                else if (c.awoken) Send(c, "OnDestroy", null, false);
+                if (c.awoken) Send(c, "OnDestroy", null, false);
                 c.destroyed = true;
                 c.go.comps.Remove(c);
             }

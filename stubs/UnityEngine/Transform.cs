@@ -38,7 +38,7 @@ namespace UnityEngine
             Vector3 pos = position, sc = lossyScale;
             Quaternion rot = rotation;
             parentT?.children.Remove(this);
-            parentT = parent is null ? null : parent;
+            parentT = parent;
             parentT?.children.Add(this);
             position = pos;
             rotation = rot;
