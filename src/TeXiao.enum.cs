@@ -1,0 +1,7 @@
+/// <summary>
+/// Muzzle effect kind of a tower (特效).
+/// </summary>
+public enum TeXiao
+{
+    无,
+}
