@@ -185,13 +185,18 @@ namespace UnityEngine
             PropertyInfo p = o.GetType().GetProperty("isDone");
             return p == null || (bool)p.GetValue(o);
         }
+        // A coroutine that waits on another one goes on in the frame that one ends.
         static void RunCoroutines()
         {
-            foreach (Coroutine co in coroutines.ToArray())
+            for (bool again = true; again;)
             {
-                if (co.done || co.owner.destroyed || !co.owner.go.activeInHierarchy) { co.done = true; coroutines.Remove(co); continue; }
-                if (co.lastFrame < Time.frameCount) co.Step();
-                if (co.done) coroutines.Remove(co);
+                again = false;
+                foreach (Coroutine co in coroutines.ToArray())
+                {
+                    if (co.done || co.owner.destroyed || !co.owner.go.activeInHierarchy) { co.done = true; coroutines.Remove(co); continue; }
+                    if (co.lastFrame < Time.frameCount || co.wait is Coroutine w && w.done) co.Step();
+                    if (co.done) { coroutines.Remove(co); again = true; }
+                }
             }
         }
 
