@@ -1,10 +1,21 @@
 using UnityEngine;
 
 /// <summary>
-/// Timed battle skill 鼓舞.
+/// Timed battle ability 鼓舞 (attack), see ZhanJi. TaData reads it through tadata.guwu.
 /// </summary>
-public class Guwu : MonoBehaviour
+public class Guwu : ZhanJi
 {
-    public float jiacheng;
-    public float dle;
+    protected override int dengji { get { return TD_static.guwu; } }
+
+    protected override void zhuce(bool on)
+    {
+        if (on)
+        {
+            tadata.guwu = this;
+        }
+        else if (tadata.guwu == this)
+        {
+            tadata.guwu = null;
+        }
+    }
 }

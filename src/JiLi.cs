@@ -1,10 +1,21 @@
 using UnityEngine;
 
 /// <summary>
-/// Timed battle skill 激励.
+/// Timed battle ability 激励 (attack speed), see ZhanJi. TaData reads it through tadata.jili.
 /// </summary>
-public class JiLi : MonoBehaviour
+public class JiLi : ZhanJi
 {
-    public float jiacheng;
-    public float dle;
+    protected override int dengji { get { return TD_static.jili; } }
+
+    protected override void zhuce(bool on)
+    {
+        if (on)
+        {
+            tadata.jili = this;
+        }
+        else if (tadata.jili == this)
+        {
+            tadata.jili = null;
+        }
+    }
 }

@@ -1,10 +1,21 @@
 using UnityEngine;
 
 /// <summary>
-/// Timed battle skill 头脑.
+/// Timed battle ability 头脑 (skill), see ZhanJi. TaData reads it through tadata.tounao.
 /// </summary>
-public class Tounao : MonoBehaviour
+public class Tounao : ZhanJi
 {
-    public float jiacheng;
-    public float dle;
+    protected override int dengji { get { return TD_static.tounao; } }
+
+    protected override void zhuce(bool on)
+    {
+        if (on)
+        {
+            tadata.tounao = this;
+        }
+        else if (tadata.tounao == this)
+        {
+            tadata.tounao = null;
+        }
+    }
 }

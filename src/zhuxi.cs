@@ -1,12 +1,17 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
-/// Stat breakdown tooltip (注释).
+/// Stat breakdown tooltip (注释) of the upgrade panel; GameCtrl.Close_Allwin hides it.
 /// </summary>
 public class zhuxi : MonoBehaviour
 {
+    public Text text;
+
     public void NEW(string neirong, Color color)
     {
-        throw new System.NotImplementedException();
+        text.text = neirong;
+        text.color = color;
+        gameObject.SetActive(true);
     }
 }
