@@ -8,7 +8,6 @@
 // Data folder: saves/<uid>.save (save text), saves/<uid>.time (when it was stored),
 // saves.log (one line per upload: time, uid, sbm, keji, data), bindings.log (time, uid, sbm).
 using System;
-using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
@@ -96,34 +95,13 @@ class Program
         return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
     }
 
-    // The query string and a url-encoded or multipart form body, as WWWForm sends it.
+    // The query string and the url-encoded form body, as WWWForm sends it.
     static NameValueCollection Fields(HttpListenerRequest r)
     {
         NameValueCollection f = HttpUtility.ParseQueryString(r.Url.Query);
-        if (!r.HasEntityBody)
+        if (r.HasEntityBody)
         {
-            return f;
-        }
-        string body = new StreamReader(r.InputStream, Encoding.UTF8).ReadToEnd();
-        string type = r.ContentType ?? string.Empty;
-        if (type.StartsWith("multipart/form-data"))
-        {
-            string boundary = "--" + type.Substring(type.IndexOf("boundary=") + 9).Trim('"');
-            foreach (string part in body.Split(boundary))
-            {
-                int head = part.IndexOf("\r\n\r\n");
-                int name = part.IndexOf("name=\"");
-                if (head < 0 || name < 0)
-                {
-                    continue;
-                }
-                name += 6;
-                f[part.Substring(name, part.IndexOf('"', name) - name)] = part.Substring(head + 4, part.Length - head - 6);
-            }
-        }
-        else
-        {
-            f.Add(HttpUtility.ParseQueryString(body));
+            f.Add(HttpUtility.ParseQueryString(new StreamReader(r.InputStream, Encoding.UTF8).ReadToEnd()));
         }
         return f;
     }
