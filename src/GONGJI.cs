@@ -309,7 +309,7 @@ public class GONGJI : MonoBehaviour
         }
 
         //风元素 刮风
-        if (tadata.huoyuansu != null && TD_static.Is_JiLv(tadata.fengyuansu_L))
+        if (tadata.fengyuansu != null && TD_static.Is_JiLv(tadata.fengyuansu_L))
         {
             GameObject guafeng = GameObject.Instantiate(GameData.gamedata.Ta[189], guaidata.transform.position + new Vector3(0, 5, 0), new Quaternion());
             guafeng.GetComponent<TaData>().yuansu_shezhi(tadata, ShuXing.风, tadata.fengyuansu_gs, tadata.fengyuansu_fw

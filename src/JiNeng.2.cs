@@ -541,7 +541,7 @@ public partial class JiNeng
         jineng_int[0] = L;
         jineng_int[1] = BUFF;
         jineng_float[0] = G;
-        jineng_float[0] = Z;
+        jineng_float[1] = Z;
     }
 
     void jineng_xiaoguo_si(int L,float S)
