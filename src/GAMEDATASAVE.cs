@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// The account save.
+/// The account save: coins, their recorded totals, research, unlocked perks and top-ups.
+/// Stored as XML (IOHelper) under the user id.
 /// </summary>
 public class GAMEDATASAVE
 {
@@ -11,12 +12,22 @@ public class GAMEDATASAVE
     public int zj_jinbi;
     public int zj_yinbi;
     public List<keji> kejishu = new List<keji>();
+    // Names of the unlocked new-tech perks (新科技), e.g. "枪-基础攻击".
+    public List<string> xinkeji = new List<string>();
+    // Recorded top-ups (充值).
+    public List<int> chongzhi = new List<int>();
+
     public bool chaxun_xkj(string name)
     {
-        throw new System.NotImplementedException();
+        return xinkeji.Contains(name);
     }
     public int tj_cz()
     {
-        throw new System.NotImplementedException();
+        int he = 0;
+        for (int i = 0; i < chongzhi.Count; i++)
+        {
+            he += chongzhi[i];
+        }
+        return he;
     }
 }

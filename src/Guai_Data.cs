@@ -414,7 +414,7 @@ public class GuaiData : MonoBehaviour
         fanghuzhao = null;
         if (guai_jineng.get_guai_jineng != Guai_JiNeng_enum.none)
         {
-            if (guai_jineng.leixing() == Guai_JiNeng_leixing.生成)
+            if (guai_jineng.leixing() == Guai_JiNeng_leixing.一次)
             {
                 guai_jineng.xiaoguo(this);
             }

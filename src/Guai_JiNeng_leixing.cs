@@ -1,5 +1,6 @@
 /// <summary>
-/// When a monster ability acts: once on spawn (一次), on death (死亡).
+/// When a monster ability acts: 一次 once when the monster is set up, 死亡 when it dies.
+/// 生成 names the spawn trigger too; Guai_JiNeng.leixing() never returns it.
 /// </summary>
 public enum Guai_JiNeng_leixing
 {

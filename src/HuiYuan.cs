@@ -1,4 +1,3 @@
-
 /// <summary>
 /// Membership (会员) bonus data: rk is extra tower population.
 /// </summary>

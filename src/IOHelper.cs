@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Xml.Serialization;
 using UnityEngine;
 
 /// <summary>
@@ -8,14 +10,33 @@ public static class IOHelper
 {
     public static void SetData(string key, object data)
     {
-        throw new System.NotImplementedException();
+        StringWriter writer = new StringWriter();
+        new XmlSerializer(data.GetType()).Serialize(writer, data);
+        PlayerPrefs.SetString(key, writer.ToString());
     }
+    /// <summary>
+    /// The object stored under key, or null when there is none.
+    /// </summary>
     public static object GetData(string key, Type type)
     {
-        throw new System.NotImplementedException();
+        if (!PlayerPrefs.HasKey(key))
+        {
+            return null;
+        }
+        return yz_save(PlayerPrefs.GetString(key), type);
     }
+    /// <summary>
+    /// Reads a save text (验证): the object, or null when the text is not a save of that type.
+    /// </summary>
     public static object yz_save(string text, Type type)
     {
-        throw new System.NotImplementedException();
+        try
+        {
+            return new XmlSerializer(type).Deserialize(new StringReader(text));
+        }
+        catch (Exception)
+        {
+            return null;
+        }
     }
 }

@@ -1,4 +1,3 @@
-
 /// <summary>
 /// Game speed multiplier of the speed buttons (变速).
 /// </summary>
