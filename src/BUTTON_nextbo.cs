@@ -1,12 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Next wave / start button.
+/// Start button: starts the waves.
 /// </summary>
 public class BUTTON_nextbo : MonoBehaviour
 {
     public void button_start()
     {
-        throw new System.NotImplementedException();
+        GameData.gamedata.gamechuguai.game_start = true;
     }
 }

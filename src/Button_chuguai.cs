@@ -1,12 +1,13 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
-/// Spawn button (出怪).
+/// Spawn button (出怪); sits on the object of its Button.
 /// </summary>
 public class Button_chuguai : MonoBehaviour
 {
     public void button_true(bool open)
     {
-        throw new System.NotImplementedException();
+        GetComponent<Button>().interactable = open;
     }
 }

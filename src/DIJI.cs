@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Tower foundation (地基).
+/// Tower foundation (地基): the tower standing on it and the building it belongs to.
 /// </summary>
 public class DIJI : MonoBehaviour
 {

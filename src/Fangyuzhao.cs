@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shield (防御罩) of a monster.
+/// Shield (防御罩) of a monster: each bullet it blocks uses one of gedang_now.
 /// </summary>
 public class Fangyuzhao : MonoBehaviour
 {

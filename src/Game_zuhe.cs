@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Combination (组合) manager.
+/// Combination (组合) manager. GameData only holds it.
 /// </summary>
 public class Game_zuhe : MonoBehaviour
 {

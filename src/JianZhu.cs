@@ -1,14 +1,27 @@
 using UnityEngine;
 
 /// <summary>
-/// Building (建筑) carrying foundations.
+/// Building (建筑) carrying foundations; yinqin is set only on a building that moves.
 /// </summary>
 public class JianZhu : MonoBehaviour
 {
     public YinQin yinqin;
-    public DIJI[] get_diji { get { throw new System.NotImplementedException(); } }
+    [SerializeField]
+    DIJI[] diji = new DIJI[0];
+
+    public DIJI[] get_diji { get { return diji; } }
+
+    /// <summary>
+    /// 匹配: every tower standing on a foundation of this building is linked back to it.
+    /// </summary>
     public void pp()
     {
-        throw new System.NotImplementedException();
+        for (int i = 0; i < diji.Length; i++)
+        {
+            if (diji[i].tadata != null)
+            {
+                diji[i].tadata.diji = diji[i].gameObject;
+            }
+        }
     }
 }

@@ -1,14 +1,42 @@
 using UnityEngine;
 
 /// <summary>
-/// Selection / range marker (框).
+/// Selection / range marker (框): follows guai on the ground; a range marker takes its size
+/// from the range of tadata.
 /// </summary>
 public class UI_Kuang_Diren : MonoBehaviour
 {
     public GameObject guai;
     public TaData tadata;
+
     public void NEW()
     {
-        throw new System.NotImplementedException();
+        gensui();
+    }
+    void LateUpdate()
+    {
+        if (guai == null)
+        {
+            return;
+        }
+        // The monster died or the tower went: the marker goes too.
+        if (!guai.activeInHierarchy)
+        {
+            guai = null;
+            GameData.gamedata.shan_GameObject(gameObject);
+            return;
+        }
+        gensui();
+        if (tadata != null)
+        {
+            transform.localScale = new Vector3(tadata.zong_fanwei * 0.5f, tadata.zong_fanwei * 0.5f, tadata.zong_fanwei * 0.5f);
+        }
+    }
+    /// <summary>
+    /// 跟随: the marker keeps its own height.
+    /// </summary>
+    void gensui()
+    {
+        transform.position = new Vector3(guai.transform.position.x, transform.position.y, guai.transform.position.z);
     }
 }

@@ -1,12 +1,29 @@
 using UnityEngine;
 
 /// <summary>
-/// Effect (特效) that follows a monster.
+/// Effect (特效) that follows a monster and goes back to the pool when the monster is gone.
 /// </summary>
 public class texiao : MonoBehaviour
 {
+    public GameObject guai;
+
     public void NEW(GameObject target)
     {
-        throw new System.NotImplementedException();
+        guai = target;
+        transform.position = guai.transform.position;
+    }
+    void LateUpdate()
+    {
+        if (guai == null)
+        {
+            return;
+        }
+        if (!guai.activeInHierarchy)
+        {
+            guai = null;
+            GameData.gamedata.shan_GameObject(gameObject);
+            return;
+        }
+        transform.position = guai.transform.position;
     }
 }

@@ -1,12 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// Size of the whirlwind effect.
+/// Size of the whirlwind effect: a across, b high.
 /// </summary>
 public class texiao_daxiao : MonoBehaviour
 {
+    public float daxiao;
+    public float gaodu;
+
     public void tx_new(float a, float b)
     {
-        throw new System.NotImplementedException();
+        daxiao = a;
+        gaodu = b;
+        transform.localScale = new Vector3(a, b, a);
     }
 }

@@ -1,12 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Skill effect owned by a tower.
+/// Skill effect (技能特效) owned by a tower.
 /// </summary>
 public class texiao_jineng : MonoBehaviour
 {
+    public TaData tadata;
+
     public void NEW(TaData tadata)
     {
-        throw new System.NotImplementedException();
+        this.tadata = tadata;
     }
 }

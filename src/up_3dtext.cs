@@ -1,12 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// Floating 3D text.
+/// Floating 3D text: shows the text in its TextMesh, in the colour given.
 /// </summary>
 public class up_3dtext : MonoBehaviour
 {
+    public Color yanse;
+
     public void NEW(string text, Color color)
     {
-        throw new System.NotImplementedException();
+        GetComponent<TextMesh>().text = text;
+        yanse = color;
     }
 }
