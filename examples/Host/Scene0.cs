@@ -1,0 +1,54 @@
+// Stand-in for the start scene file (build index 0): the landing screen, built in code. It holds what
+// Unity's scene would: the landing object with its inspector values, its UI and the button wiring.
+// Each Button object is named after the landing method it calls (click button_go_game, ...).
+using UnityEngine;
+using UnityEngine.UI;
+using static SceneKit;
+
+public static class Scene0
+{
+    public static void Build()
+    {
+        GameObject root = Obj("landing");
+        // Built inactive, so landing wakes once every field is set, as after a scene load.
+        root.SetActive(false);
+        landing l = Add<landing>(root);
+        l.IS_SDK_START = false;
+        l.banben = "1.0.0";
+
+        // Sign-in button with its text.
+        Button denglu = UiButton("button_denglu", root.transform, l.button_denglu);
+        l.denglu_text = Add<Text>(Obj("denglu_text", denglu.transform));
+        l.out_button = UiButton("button_out_denglu", root.transform, l.button_out_denglu);
+        l.gamestart = UiButton("button_go_game", root.transform, l.button_go_game);
+        l.start_game_text = Add<Text>(Obj("start_game_text", l.gamestart.transform));
+        l.huifu_save = UiButton("button_huifu", root.transform, l.button_huifu);
+
+        // Notice board.
+        l.gg = Add<Gonggaoban>(Obj("gg", root.transform));
+        FillUi(l.gg);
+
+        // Windows, hidden until landing opens them.
+        l.exit_win = Obj("exit_win", root.transform);
+        UiButton("tui", l.exit_win.transform, l.tui);
+        l.exit_win.SetActive(false);
+        l.win_jcdcl = Obj("win_jcdcl", root.transform);
+        l.text_jcdcl = Add<Text>(Obj("text_jcdcl", l.win_jcdcl.transform));
+        UiButton("button_jcdcl", l.win_jcdcl.transform, l.button_jcdcl);
+        l.win_jcdcl.SetActive(false);
+        l.SDK_START = Obj("SDK_START", root.transform);
+        UiButton("SDKSTART_BUTTON", l.SDK_START.transform, l.SDKSTART_BUTTON);
+        l.SDK_START.SetActive(false);
+
+        // The rest: test, loading_text, load_image, SBM, save_time, save_xianshi, banben_text.
+        FillUi(l);
+        root.SetActive(true);
+    }
+
+    static Button UiButton(string name, Transform parent, System.Action onClick)
+    {
+        Button b = Add<Button>(Obj(name, parent));
+        Wire(b, onClick);
+        return b;
+    }
+}
