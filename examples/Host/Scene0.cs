@@ -28,14 +28,19 @@ public static class Scene0
         l.gg = Add<Gonggaoban>(Obj("gg", root.transform));
         FillUi(l.gg);
 
-        // Windows, hidden until landing opens them.
-        l.exit_win = Obj("exit_win", root.transform);
-        UiButton("tui", l.exit_win.transform, l.tui);
-        l.exit_win.SetActive(false);
-        l.win_jcdcl = Obj("win_jcdcl", root.transform);
-        l.text_jcdcl = Add<Text>(Obj("text_jcdcl", l.win_jcdcl.transform));
-        UiButton("button_jcdcl", l.win_jcdcl.transform, l.button_jcdcl);
-        l.win_jcdcl.SetActive(false);
+        // Windows, hidden until landing opens them; each has a close button (onClick: SetActive(false)).
+        GameObject exit_win = Obj("exit_win", root.transform);
+        l.exit_win = exit_win;
+        UiButton("tui", exit_win.transform, l.tui);
+        UiButton("exit_win_guanbi", exit_win.transform, () => exit_win.SetActive(false));
+        exit_win.SetActive(false);
+        GameObject win_jcdcl = Obj("win_jcdcl", root.transform);
+        l.win_jcdcl = win_jcdcl;
+        l.text_jcdcl = Add<Text>(Obj("text_jcdcl", win_jcdcl.transform));
+        // Yes binds the old save and closes the window; the close button only closes it.
+        Wire(UiButton("button_jcdcl", win_jcdcl.transform, l.button_jcdcl), () => win_jcdcl.SetActive(false));
+        UiButton("win_jcdcl_guanbi", win_jcdcl.transform, () => win_jcdcl.SetActive(false));
+        win_jcdcl.SetActive(false);
         l.SDK_START = Obj("SDK_START", root.transform);
         UiButton("SDKSTART_BUTTON", l.SDK_START.transform, l.SDKSTART_BUTTON);
         l.SDK_START.SetActive(false);
