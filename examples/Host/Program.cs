@@ -1,0 +1,99 @@
+// Stand-in for the Unity player: registers the scenes built in code, does what the missing menus
+// would before a battle, runs the frame loop and reads console commands (one a line on stdin).
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        int scene = 0, nandu = 0;
+        bool load = false;
+        for (int i = 0; i < args.Length; i++)
+        {
+            if (args[i] == "--scene") scene = int.Parse(args[++i]);
+            else if (args[i] == "--nandu") nandu = int.Parse(args[++i]);
+            else if (args[i] == "--load") load = true;
+        }
+        EngineHost.UsePrefsFile(Environment.GetEnvironmentVariable("UNITY_PREFS") ?? "unity.prefs");
+        EngineHost.RegisterScene(0, Scene0.Build);
+        EngineHost.RegisterScene(1, () =>
+        {
+            // What the level-choice screen (and the resume menu) would set before the battle.
+            TD_static.static_gk = Scene1.LevelTable();
+            TD_static.nandu = nandu;
+            if (load)
+            {
+                TD_static.IS_load = true;
+                load = false;
+            }
+            Scene1.Build();
+        });
+        SceneManager.LoadScene(scene);
+        EngineHost.Frame();
+
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            string[] w = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0) continue;
+            string arg = w.Length > 1 ? w[1].Trim() : "";
+            switch (w[0])
+            {
+                case "frames":
+                    EngineHost.Frames(int.Parse(arg));
+                    break;
+                case "tap":
+                    string[] xz = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    Input.Tap(new Vector3(float.Parse(xz[0]), float.Parse(xz[1]), 0));
+                    // The tap is read during the next frame; the panel it opens refreshes in the one after.
+                    EngineHost.Frames(2);
+                    break;
+                case "click":
+                    Click(arg);
+                    break;
+                case "show":
+                    Show(arg);
+                    break;
+                case "quit":
+                    return 0;
+                default:
+                    Console.WriteLine("? commands: frames N | tap X Z | click NAME | show NAME | quit");
+                    break;
+            }
+        }
+        return 0;
+    }
+
+    static void Click(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        Button b = go != null ? go.GetComponent<Button>() : null;
+        if (b == null || !go.activeInHierarchy)
+        {
+            Console.WriteLine("no active button " + name);
+            return;
+        }
+        b.onClick.Invoke();
+        EngineHost.Frame();
+    }
+
+    static void Show(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null)
+        {
+            Console.WriteLine("no active object " + name);
+            return;
+        }
+        foreach (Text text in go.GetComponentsInChildren<Text>())
+        {
+            string path = text.name;
+            for (Transform t = text.transform; t != go.transform; t = t.parent)
+                path = t.parent.name + "/" + path;
+            Console.WriteLine(path + ": " + (text.text ?? "").Replace("\n", " | "));
+        }
+    }
+}
