@@ -65,6 +65,7 @@ namespace UnityEngine
             {
                 if (wait is Coroutine c && !c.done) return;
                 if (wait is WaitForSeconds && Time.time + 1e-4f < until) return;
+                if (wait is WWW www) www.Wait(); // the stand-in's own: see WWW.Wait
                 if (wait != null && !(wait is Coroutine) && !(wait is WaitForSeconds) && !Engine.IsDone(wait)) return;
                 wait = null;
                 IEnumerator top = stack.Peek();

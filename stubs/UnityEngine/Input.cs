@@ -31,7 +31,8 @@ namespace UnityEngine
         public static Vector3 mousePosition => mouse;
         public static Vector2 mouseScrollDelta => scroll;
         public static int touchCount => touches.Length;
-        public static bool GetMouseButton(int button) => held[button];
+        // As in Unity, a button pressed during this frame reads as held (a Tap too).
+        public static bool GetMouseButton(int button) => held[button] || down[button];
         public static bool GetMouseButtonDown(int button) => down[button];
         public static bool GetMouseButtonUp(int button) => up[button];
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float v) ? v : 0;

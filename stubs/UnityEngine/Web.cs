@@ -21,13 +21,14 @@ namespace UnityEngine
         volatile bool done;
         byte[] data;
         string err;
+        readonly Task task;
 
         public WWW(string url) : this(url, null) { }
         // GET without a form, POST (x-www-form-urlencoded) with one.
         public WWW(string url, WWWForm form)
         {
             string target = Rewrite(url);
-            Task.Run(async () =>
+            task = Task.Run(async () =>
             {
                 try
                 {
@@ -48,6 +49,10 @@ namespace UnityEngine
             Uri u = new Uri(url);
             return host.TrimEnd('/') + u.PathAndQuery;
         }
+
+        // The stand-in's own: a coroutine yielding on this request waits for it (at most 15 s),
+        // so frames stay deterministic although the request takes real time.
+        internal void Wait() => task.Wait(TimeSpan.FromSeconds(15));
 
         public bool isDone => done;
         public string error => done ? err : null;
