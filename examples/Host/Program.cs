@@ -9,13 +9,14 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        int scene = 0, nandu = 0;
+        int scene = 0, nandu = 0, jineng = 0;
         bool load = false;
         for (int i = 0; i < args.Length; i++)
         {
             if (args[i] == "--scene") scene = int.Parse(args[++i]);
             else if (args[i] == "--nandu") nandu = int.Parse(args[++i]);
             else if (args[i] == "--load") load = true;
+            else if (args[i] == "--jineng") jineng = int.Parse(args[++i]);
         }
         EngineHost.UsePrefsFile(Environment.GetEnvironmentVariable("UNITY_PREFS") ?? "unity.prefs");
         EngineHost.RegisterScene(0, Scene0.Build);
@@ -24,6 +25,8 @@ public static class Program
             // What the level-choice screen (and the resume menu) would set before the battle.
             TD_static.static_gk = Scene1.LevelTable();
             TD_static.nandu = nandu;
+            // Levels of the five battle abilities (0 hides their buttons), as the pre-battle shop would set them.
+            TD_static.jili = TD_static.guwu = TD_static.chengzhang = TD_static.tounao = TD_static.fanwei = jineng;
             if (load)
             {
                 TD_static.IS_load = true;

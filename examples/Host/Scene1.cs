@@ -398,7 +398,6 @@ public static class Scene1
 
         // Missions and defeat.
         Game_Victory vic = Add<Game_Victory>(Obj("Game_Victory", ui));
-        vic.renwu = new[] { new Victory(), new Victory(), new Victory() };
         FillUi(vic);
         gd.gamevictory = vic;
 
@@ -409,13 +408,17 @@ public static class Scene1
 
         // Shortcut bar of active skills (shown while GameData.hao_kjj has entries).
         gd.hao_kj = Add<hao_kuaijie>(Obj("hao_kuaijie", ui));
-        FillUi(gd.hao_kj);
         gd.hao_kj.gameObject.SetActive(false);
 
         // Ranking popup.
         map_paixingbang pxb = Add<map_paixingbang>(Obj("map_paixingbang", ui));
         FillUi(pxb);
         pxb.gameObject.SetActive(false);
+        Wire(Btn("Button_paixingbang", ui, "排行"), () =>
+        {
+            GK gk = TD_static.static_gk.Find(g => g.map == Map);
+            pxb.NEW_pxb(gk.get_ms + " 最高波数", "简单 " + gk.max_bo[0] + "\\n普通 " + gk.max_bo[1] + "\\n困难 " + gk.max_bo[2]);
+        });
 
         GameCtrl ctrl = Add<GameCtrl>(Obj("GameCtrl", root));
         gd.gamectrl = ctrl;
