@@ -171,7 +171,8 @@ public static class Scene1
         carjz.yinqin = Add<YinQin>(car);
         carjz.yinqin.now_go = CarPos;
         carjz.yinqin.sudu = 5;
-        DIJI cardiji = Plot("DIJI_Car", car.transform, CarPos + new Vector3(0, 1, 0), carjz);
+        // The plot sits on the roof, above the car's own collider, so a tap reaches it.
+        DIJI cardiji = Plot("DIJI_Car", car.transform, CarPos + new Vector3(0, 5, 0), carjz);
         Set(carjz, "diji", new[] { cardiji });
         gd.yidong_jianzhu = new[] { carjz };
     }
