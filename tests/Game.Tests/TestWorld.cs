@@ -1,0 +1,55 @@
+// Shared test helper: starts a battle as the host program does (scene 1, after what the level choice sets).
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class TestWorld
+{
+    /// <summary>
+    /// Resets the engine and the battle settings of TD_static, runs setup (settings a menu would
+    /// change), then loads scene 1 with the host's level table and difficulty and runs its first frame.
+    /// </summary>
+    public static GameData Battle(int nandu = 0, Action setup = null)
+    {
+        EngineHost.Reset();
+        UnityEngine.Random.InitState(1);
+        TD_static.IS_load = false;
+        TD_static.gameid = "GAMEDATASAVE";
+        TD_static.static_GAMEDATASAVE = new GAMEDATASAVE();
+        TD_static.hy = new HuiYuan();
+        TD_static.GongJi = false;
+        TD_static.chuguai_cd = 0;
+        TD_static.chushijin = TD_static.chushirenkou = TD_static.guaimax = TD_static.guai_shu_chuguai = 0;
+        TD_static.jili = TD_static.guwu = TD_static.chengzhang = TD_static.tounao = TD_static.fanwei = 0;
+        setup?.Invoke();
+        EngineHost.RegisterScene(1, () =>
+        {
+            TD_static.static_gk = Scene1.LevelTable();
+            TD_static.nandu = nandu;
+            Scene1.Build();
+        });
+        SceneManager.LoadScene(1);
+        EngineHost.Frame();
+        return GameData.gamedata;
+    }
+
+    /// <summary>
+    /// The host's `click NAME`: the onClick of the active Button on that object, then one frame.
+    /// </summary>
+    public static void Click(string name)
+    {
+        GameObject.Find(name).GetComponent<Button>().onClick.Invoke();
+        EngineHost.Frame();
+    }
+
+    /// <summary>
+    /// Runs frames until the condition holds (at most max frames); false if it never did.
+    /// </summary>
+    public static bool RunUntil(Func<bool> done, int max = 5000)
+    {
+        for (int i = 0; i < max && !done(); i++)
+            EngineHost.Frame();
+        return done();
+    }
+}
