@@ -257,7 +257,7 @@ namespace UnityEngine
             Time.deltaTime = 0.02f * Time.timeScale;
             Time.time += Time.deltaTime;
             SceneManager.Step();
-            Call("FixedUpdate");
+            if (Time.timeScale > 0) Call("FixedUpdate"); // as in Unity, no fixed step while time stands still
             Physics.CheckTriggers();
             Call("Update");
             UnityEngine.AI.NavMeshAgent.StepAll(Objects());
