@@ -6,6 +6,8 @@ using UnityEngine;
 public class ChengZhang : ZhanJi
 {
     protected override int dengji { get { return TD_static.chengzhang; } }
+    // TaData.zong_jingyan adds jiacheng to the experience rate, so it is the bonus part alone.
+    protected override float jichu { get { return 0.2f; } }
 
     protected override void zhuce(bool on)
     {

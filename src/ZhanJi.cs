@@ -22,6 +22,10 @@ public abstract class ZhanJi : MonoBehaviour
     /// </summary>
     protected abstract int dengji { get; }
     /// <summary>
+    /// The multiplier at level 0.
+    /// </summary>
+    protected virtual float jichu { get { return 1.2f; } }
+    /// <summary>
     /// Sets (on) or clears (off) the tower's field for this ability.
     /// </summary>
     protected abstract void zhuce(bool on);
@@ -30,7 +34,7 @@ public abstract class ZhanJi : MonoBehaviour
     {
         tadata = GetComponent<TaData>();
         // Level 1 gives *1.25 for 16 seconds; each level adds 0.05 and one second.
-        jiacheng = 1.2f + dengji * 0.05f;
+        jiacheng = jichu + dengji * 0.05f;
         dle = 15 + dengji;
         zhuce(true);
     }
