@@ -1,6 +1,7 @@
 // Stand-in for the Unity player: registers the scenes built in code, does what the missing menus
 // would before a battle, runs the frame loop and reads console commands (one a line on stdin).
 using System;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -50,7 +51,7 @@ public static class Program
                     break;
                 case "tap":
                     string[] xz = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                    Input.Tap(new Vector3(float.Parse(xz[0]), float.Parse(xz[1]), 0));
+                    Input.Tap(new Vector3(float.Parse(xz[0], CultureInfo.InvariantCulture), float.Parse(xz[1], CultureInfo.InvariantCulture), 0));
                     // The tap is read during the next frame; the panel it opens refreshes in the one after.
                     EngineHost.Frames(2);
                     break;
