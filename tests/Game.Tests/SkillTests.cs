@@ -1,0 +1,242 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+// Issue 5: tower skills (JiNeng) in the host's battle - stat, on-hit, aura and active skills, and
+// every skill of the enum on a fighting tower.
+public class SkillTests
+{
+    // Builds the build panel's choice on plot i as a player does: tap the plot, press the choice twice.
+    static TaData Build(int i, int choice = 0)
+    {
+        return Build(GameObject.Find("TA").GetComponent<JianZhu>().get_diji[i], choice);
+    }
+
+    static TaData Build(DIJI diji, int choice = 0)
+    {
+        Vector3 p = diji.transform.position;
+        Input.Tap(new Vector3(p.x, p.z, 0));
+        EngineHost.Frames(2);
+        TestWorld.Click("jianzao_" + choice);
+        TestWorld.Click("jianzao_" + choice);
+        return diji.tadata;
+    }
+
+    // A skill joins the tower's list as a saved battle or an evolution gives it; NEW applies it.
+    static JiNeng Skill(TaData ta, jineng jn)
+    {
+        JiNeng j = new JiNeng();
+        j.set_jineng(jn, ta);
+        ta.sueiji.Add(j);
+        ta.NEW();
+        return j;
+    }
+
+    static int Attack(TaData ta)
+    {
+        ta.z_data();
+        return ta.zong_Gongji;
+    }
+
+    static GuaiData[] Live()
+    {
+        return CHI.Get_CHI.CHI_MapGuaidata.Values.ToArray();
+    }
+
+    [Fact]
+    public void A_stat_skill_raises_the_total_on_NEW_and_is_gone_once_removed()
+    {
+        TestWorld.Battle();
+        TaData ta = Build(0);
+        int gj = Attack(ta);
+        JiNeng j = Skill(ta, jineng.强化攻击III);
+        Assert.Equal((int)(ta.jichu_gongji2 * 0.3f), ta.JIACHENG_gongji);
+        Assert.Equal(gj + ta.JIACHENG_gongji, Attack(ta));
+        // Two stat skills of a kind add up.
+        Skill(ta, jineng.强化攻击I);
+        Assert.Equal((int)(ta.jichu_gongji2 * 0.3f) + (int)(ta.jichu_gongji2 * 0.1f), ta.JIACHENG_gongji);
+
+        ta.sueiji.Clear();
+        ta.NEW();
+        Assert.Equal(0, ta.JIACHENG_gongji);
+        Assert.Equal(gj, Attack(ta));
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void Poison_and_ice_reach_the_monsters_the_tower_hits()
+    {
+        GameData gd = TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.毒I);
+        Skill(ta, jineng.寒冰攻击I);
+        // 毒I: 5 + 5% of the skill stat per second for 5 s; 寒冰I: 25% slower for 4 s.
+        int du = (int)(5 + ta.zong_jineng * 0.05f);
+        Assert.Equal(du, ta.TeXiao_Du.du_sh);
+        Assert.Equal(5f, ta.TeXiao_Du.du_time);
+        Assert.Equal(0.25f, ta.TeXiao_Bing.bing_sh);
+
+        TestWorld.Click("Button_start");
+        Assert.True(TestWorld.RunUntil(() => Live().Any(g => g.Du.tadata == ta && g.Du.du_sh > 0)));
+        GuaiData hit = Live().First(g => g.Du.tadata == ta);
+        Assert.Equal(0, hit.Du.du_sh % du);
+        Assert.Equal(0.25f, hit.Bing.bing_sh);
+        Assert.True(hit.Bing.bing_time > 0);
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void An_aura_reaches_the_towers_in_range_on_the_timed_tick_only()
+    {
+        TestWorld.Battle().money = 1000;
+        TaData near = Build(2);
+        TaData far = Build(1);
+        TaData fz = Build(0, 4);
+        // The support tower's reach is half its range: 30 * 1.6 / 2 = 24 takes in plot 2 (20 away), not plot 1 (50).
+        Skill(fz, jineng.强化探测III);
+        Skill(fz, jineng.攻击光环3);
+        // NEW does not apply an aura; the refresh tick (once a second) does.
+        Assert.Equal(0, near.Guanghuan_gongji);
+        Assert.True(TestWorld.RunUntil(() => near.Guanghuan_gongji > 0, 100));
+        Assert.Equal((int)(near.jichu_gongji2 * 0.3f), near.Guanghuan_gongji);
+        Assert.Equal(10f, near.Guanghuan_gongji_time);
+        Assert.Equal(0, far.Guanghuan_gongji);
+        Assert.Equal(0, fz.Guanghuan_gongji);
+
+        // Without the aura the bonus runs out with its time (10 ticks; at 5x a tick is 11 frames).
+        fz.sueiji.Clear();
+        fz.NEW();
+        Time.timeScale = 5;
+        Assert.True(TestWorld.RunUntil(() => near.Guanghuan_gongji == 0, 200));
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void Tuhao_pays_for_its_boost_from_the_panel_and_waits_out_its_cooldown()
+    {
+        GameData gd = TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.土豪1);
+        Assert.Contains(ta.texiao_tuhao, gd.hao_kjj);
+        int gj = Attack(ta);
+        gd.money = 1000;
+        Input.Tap(new Vector3(ta.transform.position.x, ta.transform.position.z, 0));
+        EngineHost.Frames(2);
+
+        TestWorld.Click("jineng_button_0");
+        // 500 coins; towers in reach get 30% + skill/4000 of attack and skill for 60 s; 180 s cooldown.
+        Assert.Equal(500, gd.money);
+        Assert.Equal(0.3f + ta.zong_jineng / 4000f, ta.tuhao_jc_xs, 5);
+        Assert.Equal(60f, ta.tuhao_jc_time);
+        Assert.Equal(180f, ta.texiao_tuhao_nowcd);
+        Assert.Equal((int)(gj * (ta.tuhao_jc_xs + 1)), Attack(ta));
+
+        // Cooling down: a second press takes nothing.
+        TestWorld.Click("jineng_button_0");
+        Assert.Equal(500, gd.money);
+
+        // The boost ends after 60 refresh ticks, the cooldown after 180 (a tick every 3 frames at 25x).
+        Time.timeScale = 25;
+        Assert.True(TestWorld.RunUntil(() => ta.tuhao_jc_xs == 0, 250));
+        Assert.Equal(gj, Attack(ta));
+        Assert.True(ta.texiao_tuhao_nowcd > 0);
+        Assert.True(TestWorld.RunUntil(() => ta.texiao_tuhao_nowcd <= 0, 500));
+        Time.timeScale = 1;
+        // Money must be more than the price.
+        TestWorld.Click("jineng_button_0");
+        Assert.Equal(500, gd.money);
+        Assert.Equal("铜币不足", gd.ui_top.text_tishi.text);
+        gd.money = 501;
+        TestWorld.Click("jineng_button_0");
+        Assert.Equal(1, gd.money);
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void Qiankun_switches_to_coin_bullets_and_back_from_the_panel()
+    {
+        GameData gd = TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.乾坤2);
+        int gj = Attack(ta);
+        Assert.False(ta.texiao_huihuo_IS);
+        Input.Tap(new Vector3(ta.transform.position.x, ta.transform.position.z, 0));
+        EngineHost.Frames(2);
+
+        TestWorld.Click("jineng_button_0");
+        Assert.True(ta.texiao_huihuo_IS);
+        Assert.Equal(zidan_leixing.铜币, ta.zidan_no);
+        Assert.Equal(ShuXing.水, ta.shuxing);
+        Assert.Equal(1, ta.JIACHENG_GongJiMuBiaoShu);
+        Assert.Equal((int)(gj * 3.5f), Attack(ta));
+
+        TestWorld.Click("jineng_button_0");
+        Assert.False(ta.texiao_huihuo_IS);
+        Assert.Equal(zidan_leixing.石头, ta.zidan_no);
+        Assert.Equal(ShuXing.地, ta.shuxing);
+        Assert.Equal(gj, Attack(ta));
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void Every_skill_can_be_set_on_a_tower_that_then_fights_without_an_error()
+    {
+        // A sixth tower needs one more population (an account perk).
+        GameData gd = TestWorld.Battle(0, () => TD_static.chushirenkou = 1);
+        gd.money = 100000;
+        // Tiers of one family share the tower's slot for it, so tier k goes on tower k (at most 6 tiers).
+        DIJI[] plots = GameObject.Find("TA").GetComponent<JianZhu>().get_diji
+            .Append(GameObject.Find("Car").GetComponent<JianZhu>().get_diji[0]).ToArray();
+        TaData[] ta = plots.Select(d => Build(d)).ToArray();
+        var tier = new System.Collections.Generic.Dictionary<string, int>();
+        foreach (jineng jn in Enum.GetValues(typeof(jineng)))
+        {
+            string family = Regex.Replace(jn.ToString(), "[0-9IVX]+$", "");
+            tier[family] = tier.TryGetValue(family, out int k) ? k + 1 : 0;
+            JiNeng j = Skill(ta[tier[family]], jn);
+            Assert.Equal(jn.ToString(), j.get_jineng_tubiao().name);
+            Assert.False(string.IsNullOrEmpty(j.get_jineng_miaoshu()));
+        }
+        Assert.Equal(Color.red, ta[5].sueiji.Find(j => j.get_jineng == jineng.攻击光环6).get_jineng_color());
+        Assert.Equal(Color.blue, ta[2].sueiji.Find(j => j.get_jineng == jineng.强化暴击III).get_jineng_color());
+        // Both active skills of the first tower (乾坤1, 土豪1) from its panel.
+        Input.Tap(new Vector3(ta[0].transform.position.x, ta[0].transform.position.z, 0));
+        EngineHost.Frames(2);
+        TestWorld.Click("jineng_button_0");
+        TestWorld.Click("jineng_button_1");
+        Assert.True(ta[0].texiao_huihuo_IS);
+        Assert.True(ta[0].tuhao_jc_time > 0);
+        TestWorld.Click("Button_start");
+        // They fight the first wave with all of it.
+        Assert.True(TestWorld.RunUntil(() => ta.Sum(t => t.Shadi) >= 5, 1500));
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    // Mend JiNeng.2.cs:544: the wound's skill ratio lands in the slot TaData reads it from.
+    [Fact]
+    public void The_wound_skill_keeps_its_attack_and_skill_ratios_apart()
+    {
+        TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.伤口2);
+        Assert.Equal(100, ta.texiao_shang_L);
+        Assert.Equal(1, ta.texiao_shang_BUFF);
+        Assert.Equal(0.2f, ta.texiao_shang_G);
+        Assert.Equal(0.25f, ta.texiao_shang_Z);
+    }
+
+    // Mend GONGJI.cs:312: the wind element rolls on a tower that has it and no fire element.
+    [Fact]
+    public void The_wind_element_is_summoned_by_a_tower_without_the_fire_element()
+    {
+        TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.风元素3);
+        TestWorld.Click("Button_start");
+        Assert.True(TestWorld.RunUntil(() => GameObject.FindGameObjectsWithTag("Ta")
+            .Any(g => g.GetComponent<TaData>().ta_fl == TA_FL.元素 && g.GetComponent<TaData>().shuxing == ShuXing.风)));
+        Assert.Empty(EngineHost.Errors);
+    }
+}
