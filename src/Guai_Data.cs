@@ -711,6 +711,8 @@ public class GuaiData : MonoBehaviour
         Hp_now = Hp_max;
         die = false;
         xuetiao.newxuetiao();
+        momian = 0;
+        wumian = 0;
         guai_jineng_shezhi_1();
         speed_jisuan(1);
         Du.du_time = 0;
@@ -736,8 +738,6 @@ public class GuaiData : MonoBehaviour
         huo_yuansu = null;
         guaigo.xuanyun_time = 0;
         dianci_time = 0;
-        momian = 0;
-        wumian = 0;
         update_SH = 0;
         tadata_SH = null;
     }

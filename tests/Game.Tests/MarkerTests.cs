@@ -175,6 +175,14 @@ public class MarkerTests
     }
 
     [Fact]
+    public void Magic_and_physical_immunity_last_past_the_spawn_reset()
+    {
+        TestWorld.Battle();
+        Assert.Equal(6, Spawn(new Vector3(30, 0, 0), Guai_JiNeng_enum.魔免).momian);
+        Assert.Equal(6, Spawn(new Vector3(30, 0, 0), Guai_JiNeng_enum.物免).wumian);
+    }
+
+    [Fact]
     public void The_shield_blocks_bullets_until_its_blocks_are_used_up()
     {
         GameData gd = TestWorld.Battle();
