@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: WWW and WWWForm make real HTTP requests in the background.
-// The setting WWW_HOST (e.g. http://127.0.0.1:5080) replaces the scheme and host of every URL.
+// The setting WWW_HOST (e.g. http://127.0.0.1:5080) replaces the scheme and host of every URL;
+// without it no request leaves this machine and each one fails, as it does offline.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -32,6 +33,7 @@ namespace UnityEngine
             {
                 try
                 {
+                    if (target == null) throw new HttpRequestException("Cannot resolve destination host");
                     using HttpResponseMessage r = form == null
                         ? await client.GetAsync(target)
                         : await client.PostAsync(target, new FormUrlEncodedContent(form.fields));
@@ -45,7 +47,7 @@ namespace UnityEngine
         static string Rewrite(string url)
         {
             string host = Environment.GetEnvironmentVariable("WWW_HOST");
-            if (string.IsNullOrEmpty(host)) return url;
+            if (string.IsNullOrEmpty(host)) return null;
             Uri u = new Uri(url);
             return host.TrimEnd('/') + u.PathAndQuery;
         }
