@@ -30,7 +30,8 @@ public static class Program
             TD_static.jili = TD_static.guwu = TD_static.chengzhang = TD_static.tounao = TD_static.fanwei = jineng;
             if (load)
             {
-                TD_static.IS_load = true;
+                // The resume menu only offers a battle that was saved.
+                TD_static.IS_load = PlayerPrefs.HasKey("zhandou_save");
                 load = false;
             }
             Scene1.Build();
@@ -75,9 +76,9 @@ public static class Program
     {
         GameObject go = GameObject.Find(name);
         Button b = go != null ? go.GetComponent<Button>() : null;
-        if (b == null || !go.activeInHierarchy)
+        if (b == null || !go.activeInHierarchy || !b.interactable)
         {
-            Console.WriteLine("no active button " + name);
+            Console.WriteLine("no active, interactable button " + name);
             return;
         }
         b.onClick.Invoke();

@@ -35,11 +35,15 @@ public static class TestWorld
     }
 
     /// <summary>
-    /// The host's `click NAME`: the onClick of the active Button on that object, then one frame.
+    /// The host's `click NAME`: the onClick of the active Button on that object (if interactable), then one frame.
     /// </summary>
     public static void Click(string name)
     {
-        GameObject.Find(name).GetComponent<Button>().onClick.Invoke();
+        Button b = GameObject.Find(name).GetComponent<Button>();
+        if (b.interactable)
+        {
+            b.onClick.Invoke();
+        }
         EngineHost.Frame();
     }
 
