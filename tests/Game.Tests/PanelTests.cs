@@ -1,3 +1,4 @@
+using static TestWorld;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -6,28 +7,6 @@ using Xunit;
 // battle abilities, the exchange, power, and the camera - in the host's battle scene.
 public class PanelTests
 {
-    static void Tap(float x, float z)
-    {
-        // As the host's `tap X Z`: read during the next frame, the panel refreshes in the one after.
-        Input.Tap(new Vector3(x, z, 0));
-        EngineHost.Frames(2);
-    }
-
-    static DIJI Plot(int i)
-    {
-        return GameObject.Find("TA").GetComponent<JianZhu>().get_diji[i];
-    }
-
-    // Builds the build panel's choice on plot i as a player does: tap the plot, press the choice twice.
-    static TaData Build(int i, int choice = 0)
-    {
-        Tap(Scene1.Plots[i].x, Scene1.Plots[i].z);
-        TestWorld.Click("jianzao_" + choice);
-        TestWorld.Click("jianzao_" + choice);
-        EngineHost.Frame();
-        return Plot(i).tadata;
-    }
-
     static UI_SHENGJI Open(TaData ta)
     {
         Tap(ta.transform.position.x, ta.transform.position.z);

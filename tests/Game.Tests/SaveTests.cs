@@ -19,17 +19,9 @@ public class SaveTests
         return (GAMEDATASAVE)IOHelper.GetData(TD_static.gameid, typeof(GAMEDATASAVE));
     }
 
-    // A tap on the plot opens the build panel; two presses of the choice build the tower.
     static TaData Build(string plot, int choice)
     {
-        DIJI diji = GameObject.Find(plot).GetComponent<DIJI>();
-        Vector3 p = diji.transform.position;
-        Input.Tap(new Vector3(p.x, p.z, 0));
-        EngineHost.Frames(2);
-        TestWorld.Click("jianzao_" + choice);
-        TestWorld.Click("jianzao_" + choice);
-        Assert.NotNull(diji.tadata);
-        return diji.tadata;
+        return TestWorld.Build(GameObject.Find(plot).GetComponent<DIJI>(), choice);
     }
 
     // Level, points, skills and plot of every tower (exp is left out: a tower's Start adds one point).

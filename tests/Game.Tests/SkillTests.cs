@@ -1,3 +1,4 @@
+using static TestWorld;
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -8,22 +9,6 @@ using Xunit;
 // every skill of the enum on a fighting tower.
 public class SkillTests
 {
-    // Builds the build panel's choice on plot i as a player does: tap the plot, press the choice twice.
-    static TaData Build(int i, int choice = 0)
-    {
-        return Build(GameObject.Find("TA").GetComponent<JianZhu>().get_diji[i], choice);
-    }
-
-    static TaData Build(DIJI diji, int choice = 0)
-    {
-        Vector3 p = diji.transform.position;
-        Input.Tap(new Vector3(p.x, p.z, 0));
-        EngineHost.Frames(2);
-        TestWorld.Click("jianzao_" + choice);
-        TestWorld.Click("jianzao_" + choice);
-        return diji.tadata;
-    }
-
     // A skill joins the tower's list as a saved battle or an evolution gives it; NEW applies it.
     static JiNeng Skill(TaData ta, jineng jn)
     {

@@ -48,6 +48,41 @@ public static class TestWorld
     }
 
     /// <summary>
+    /// The host's `tap X Z`: read during the next frame; the panel it opens refreshes in the one after.
+    /// </summary>
+    public static void Tap(float x, float z)
+    {
+        Input.Tap(new Vector3(x, z, 0));
+        EngineHost.Frames(2);
+    }
+
+    /// <summary>
+    /// Plot i of the map's static building.
+    /// </summary>
+    public static DIJI Plot(int i)
+    {
+        return GameObject.Find("TA").GetComponent<JianZhu>().get_diji[i];
+    }
+
+    /// <summary>
+    /// Builds the build panel's choice on a plot as a player does: tap the plot, press the choice twice.
+    /// </summary>
+    public static TaData Build(DIJI diji, int choice = 0)
+    {
+        Vector3 p = diji.transform.position;
+        Tap(p.x, p.z);
+        Click("jianzao_" + choice);
+        Click("jianzao_" + choice);
+        EngineHost.Frame();
+        return diji.tadata;
+    }
+
+    public static TaData Build(int i, int choice = 0)
+    {
+        return Build(Plot(i), choice);
+    }
+
+    /// <summary>
     /// Runs frames until the condition holds (at most max frames); false if it never did.
     /// </summary>
     public static bool RunUntil(Func<bool> done, int max = 5000)

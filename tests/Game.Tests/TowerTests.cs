@@ -1,31 +1,10 @@
+using static TestWorld;
 using UnityEngine;
 using Xunit;
 
 // Issue 4: towers built on a tapped plot, their bullets, the damage rule, kills and levels - in the host's battle scene.
 public class TowerTests
 {
-    static void Tap(float x, float z)
-    {
-        // As the host's `tap X Z`: read during the next frame, the panel refreshes in the one after.
-        Input.Tap(new Vector3(x, z, 0));
-        EngineHost.Frames(2);
-    }
-
-    static DIJI Plot(int i)
-    {
-        return GameObject.Find("TA").GetComponent<JianZhu>().get_diji[i];
-    }
-
-    // Tap plot i and press the build panel's choice twice, as a player does.
-    static TaData Build(int i, int choice = 0)
-    {
-        Tap(Scene1.Plots[i].x, Scene1.Plots[i].z);
-        TestWorld.Click("jianzao_" + choice);
-        TestWorld.Click("jianzao_" + choice);
-        EngineHost.Frame();
-        return Plot(i).tadata;
-    }
-
     // A monster made as CHUGUAIKOU makes one, standing still at (x, z).
     static GuaiData Monster(float x, float z, long hp, ShuXing lei, int hujia, int money)
     {
