@@ -64,7 +64,7 @@ public class UI_JIANZAO : MonoBehaviour
         gamedata.keji_ta(newtadata);
         gamedata.money -= jiage;
         gamedata.ta_renkou_now += newtadata.renkou;
-        newtadata.maichu_money = jiage;
+        newtadata.maichu_money += jiage;
         gamedata.ui_top.ui_new();
         gamedata.gamectrl.Close_Allwin();
     }
