@@ -61,7 +61,7 @@ public class Guai_JiNeng
                 miaoshu = "疾走1：额外获得移动速度100%";
                 break;
             case Guai_JiNeng_enum.疾走2:
-                miaoshu = "疾走1：额外获得移动速度200%";
+                miaoshu = "疾走2：额外获得移动速度200%";
                 break;
             case Guai_JiNeng_enum.有钱人1:
                 miaoshu = "有钱人1：额外携带铜币50%";
