@@ -187,7 +187,7 @@ public class GameData : MonoBehaviour
         if (huantong_cishu_now < huantong_cishu_max && TD_static.static_GAMEDATASAVE.keyanbi >= 1000)
         {
             TD_static.Load_GAMESAVEDATA();
-            TD_static.static_GAMEDATASAVE.keyanbi -= 500;
+            TD_static.static_GAMEDATASAVE.keyanbi -= 1000;
             TD_static.Save_GAMEDATASAVE();
             // The reward grows with the current wave. For example, at wave 4 the player gets 250 +
             // 4 * 50 = 450 coins.

@@ -263,29 +263,27 @@ public class PanelTests
         UI_Top top = gd.ui_top;
         int Stored() => ((GAMEDATASAVE)IOHelper.GetData(TD_static.gameid, typeof(GAMEDATASAVE))).keyanbi;
 
-        // As written: 1000 needed, 500 taken; 250 + 50 per wave paid.
+        // 1000 needed and taken; 250 + 50 per wave paid.
         TestWorld.Click("Button_huantong");
-        Assert.Equal(1100, Stored());
+        Assert.Equal(600, Stored());
         Assert.Equal(500, gd.money);
         Assert.Equal("使用（1000）银币兑换（250）铜币.", top.text_tishi.text);
         Assert.Equal("兑换 1/3", top.text_huantong.text);
-        gd.gamechuguai.now_bo = 2;
-        TestWorld.Click("Button_huantong");
-        Assert.Equal(600, Stored());
-        Assert.Equal(850, gd.money);
 
         // Below 1000: refused.
         TestWorld.Click("Button_huantong");
         Assert.Equal(600, Stored());
-        Assert.Equal(850, gd.money);
-        Assert.Equal(2, gd.huantong_cishu_now);
+        Assert.Equal(500, gd.money);
+        Assert.Equal(1, gd.huantong_cishu_now);
 
-        // Enough silver again: the third goes through, the limit stops the fourth.
+        // Enough silver again: two more go through, the limit stops the fourth.
         TD_static.static_GAMEDATASAVE.keyanbi = 5000;
         TD_static.Save_GAMEDATASAVE();
+        gd.gamechuguai.now_bo = 2;
         TestWorld.Click("Button_huantong");
         TestWorld.Click("Button_huantong");
-        Assert.Equal(4500, Stored());
+        TestWorld.Click("Button_huantong");
+        Assert.Equal(3000, Stored());
         Assert.Equal(1200, gd.money);
         Assert.Equal("兑换 3/3", top.text_huantong.text);
         Assert.Empty(EngineHost.Errors);

@@ -132,17 +132,10 @@ public class SaveTests
         newer.keyanbi = 3000;
         IOHelper.SetData(TD_static.gameid, newer);
         TestWorld.Click("Button_huantong");
-        Assert.Equal(2500, Stored().keyanbi);
-        Assert.Equal(2500, TD_static.static_GAMEDATASAVE.keyanbi);
+        Assert.Equal(2000, Stored().keyanbi);
+        Assert.Equal(2000, TD_static.static_GAMEDATASAVE.keyanbi);
         Assert.Equal(500, gd.money);
         Assert.Equal("兑换 1/3", gd.ui_top.text_huantong.text);
-
-        // Below 1000 silver the exchange is refused.
-        Account(new GAMEDATASAVE { keyanbi = 900, zj_yinbi = 5000 });
-        TestWorld.Click("Button_huantong");
-        Assert.Equal(900, Stored().keyanbi);
-        Assert.Equal(500, gd.money);
-        Assert.Equal(1, gd.huantong_cishu_now);
     }
 
     [Fact]
