@@ -1436,6 +1436,8 @@ public class GameData : MonoBehaviour
             newtadata.maichu_money = save.ta[i].maichu_money;
 
             //技能
+            // The saved list already holds the prefab's own skills: it replaces them.
+            newtadata.sueiji.Clear();
             for (int j = 0; j < save.ta[i].sueiji.Count; j++)
             {
                 JiNeng jineng = new JiNeng();

@@ -14,11 +14,12 @@ public class texiao : MonoBehaviour
     }
     void LateUpdate()
     {
-        if (guai == null)
+        // Nothing to follow yet; a monster that was destroyed, or only deactivated, ends the effect.
+        if ((object)guai == null)
         {
             return;
         }
-        if (!guai.activeInHierarchy)
+        if (guai == null || !guai.activeInHierarchy)
         {
             guai = null;
             GameData.gamedata.shan_GameObject(gameObject);

@@ -59,13 +59,20 @@ public static class Program
                 case "click":
                     Click(arg);
                     break;
+                case "drag":
+                    string[] d = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    Drag(float.Parse(d[0], CultureInfo.InvariantCulture), float.Parse(d[1], CultureInfo.InvariantCulture));
+                    break;
+                case "pinch":
+                    Pinch(float.Parse(arg, CultureInfo.InvariantCulture));
+                    break;
                 case "show":
                     Show(arg);
                     break;
                 case "quit":
                     return 0;
                 default:
-                    Console.WriteLine("? commands: frames N | tap X Z | click NAME | show NAME | quit");
+                    Console.WriteLine("? commands: frames N | tap X Z | click NAME | drag DX DY | pinch D | show NAME | quit");
                     break;
             }
         }
@@ -83,6 +90,36 @@ public static class Program
         }
         b.onClick.Invoke();
         EngineHost.Frame();
+    }
+
+    /// <summary>
+    /// One finger moved by (dx, dy) on the screen for one frame, then lifted.
+    /// </summary>
+    public static void Drag(float dx, float dy)
+    {
+        Input.SetTouches(new Touch(TouchPhase.Moved, new Vector2(100, 100), new Vector2(dx, dy)));
+        EngineHost.Frame();
+        Input.SetTouches();
+    }
+
+    // Where the two fingers of the last pinch were apart (on the x axis from 0), in the battle they touched.
+    static float pinch_juli;
+    static GameCtrl pinch_ctrl;
+
+    /// <summary>
+    /// Two fingers, their distance grown by d (shrunk when d is negative), for one frame, then lifted.
+    /// </summary>
+    public static void Pinch(float d)
+    {
+        if (pinch_ctrl != GameData.gamedata.gamectrl)
+        {
+            pinch_ctrl = GameData.gamedata.gamectrl;
+            pinch_juli = 0;
+        }
+        pinch_juli = Math.Max(0, pinch_juli + d);
+        Input.SetTouches(new Touch(TouchPhase.Moved, Vector2.zero, Vector2.zero), new Touch(TouchPhase.Moved, new Vector2(pinch_juli, 0), new Vector2(d, 0)));
+        EngineHost.Frame();
+        Input.SetTouches();
     }
 
     static void Show(string name)

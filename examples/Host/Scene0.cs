@@ -24,6 +24,9 @@ public static class Scene0
         l.start_game_text = Add<Text>(Obj("start_game_text", l.gamestart.transform));
         l.huifu_save = UiButton("button_huifu", root.transform, l.button_huifu);
 
+        // The connection icon, turning while the start screen is up.
+        Add<lianjie_ing_logo>(Obj("lianjie_ing_logo", root.transform));
+
         // Notice board.
         l.gg = Add<Gonggaoban>(Obj("gg", root.transform));
         FillUi(l.gg);

@@ -13,20 +13,21 @@ public static class Scene1
     // The map: GameData.map and GK.map (a battle save stores the build index as its map).
     public const int Map = 1;
 
-    // Path loop (walking order) on a 100 x 60 rectangle; the spawn point is on marker 0.
+    // Path loop (walking order) on a 76 x 36 rectangle; the spawn point is on marker 0.
     // Two branch markers lead to a portal each (P0 ChuanSongMen, P1 ChuanSongMen_1).
     static readonly (string name, string tag, float x, float z)[] Markers =
     {
-        ("LuBiao_00", "LuBiao", 0, 0), ("LuBiao_01", "LuBiao_HP", 20, 0), ("LuBiao_02", "LuBiao", 40, 0),
-        ("LuBiao_03", "LuBiao_JIA", 60, 0), ("LuBiao_04", "LuBiao", 80, 0), ("LuBiao_05", "LuBiao", 100, 0),
-        ("LuBiao_06", "SX_ZhuanHuan", 100, 20), ("LuBiao_07", "LuBiao_SX1", 100, 40), ("LuBiao_08", "LuBiao", 100, 60),
-        ("LuBiao_09", "LuBiao_YH", 80, 60), ("LuBiao_10", "LuBiao_SX2", 60, 60), ("LuBiao_11", "LuBiao_SX3", 40, 60),
-        ("LuBiao_12", "LuBiao", 20, 60), ("LuBiao_13", "LuBiao_SX4", 0, 60), ("LuBiao_14", "LuBiao", 0, 40),
-        ("LuBiao_15", "LuBiao", 0, 20),
-        ("Portal_0", "ChuanSongMen", 50, -12), ("Portal_1", "ChuanSongMen_1", 50, 72),
+        ("LuBiao_00", "LuBiao", 12, 12), ("LuBiao_01", "LuBiao_HP", 27, 12), ("LuBiao_02", "LuBiao", 42, 12),
+        ("LuBiao_03", "LuBiao_JIA", 58, 12), ("LuBiao_04", "LuBiao", 73, 12), ("LuBiao_05", "LuBiao", 88, 12),
+        ("LuBiao_06", "SX_ZhuanHuan", 88, 24), ("LuBiao_07", "LuBiao_SX1", 88, 36), ("LuBiao_08", "LuBiao", 88, 48),
+        ("LuBiao_09", "LuBiao_YH", 73, 48), ("LuBiao_10", "LuBiao_SX2", 58, 48), ("LuBiao_11", "LuBiao_SX3", 42, 48),
+        ("LuBiao_12", "LuBiao", 27, 48), ("LuBiao_13", "LuBiao_SX4", 12, 48), ("LuBiao_14", "LuBiao", 12, 36),
+        ("LuBiao_15", "LuBiao", 12, 24),
+        ("Portal_0", "ChuanSongMen", 50, 0), ("Portal_1", "ChuanSongMen_1", 50, 60),
     };
 
     // Building plots of the static building "TA"; the car "Car" carries one more at its centre.
+    // Each is 8 from the path, within the reach of every tower (half its range).
     public static readonly Vector3[] Plots =
     {
         new Vector3(25, 0, 20), new Vector3(75, 0, 20), new Vector3(25, 0, 40), new Vector3(75, 0, 40), new Vector3(50, 0, 40),
@@ -34,9 +35,9 @@ public static class Scene1
     public static readonly Vector3 CarPos = new Vector3(50, 0, 20);
 
     // Tower prefab indices in GameData.Ta (the rest of the 190 slots stay empty; nothing names them).
-    public const int TaQiang = 0, TaGong = 1, TaZhadan = 2, TaPenshe = 3, TaFuzhu = 4, TaZhongQiang = 5, TaJuji = 6;
+    public const int TaQiang = 0, TaGong = 1, TaZhadan = 2, TaPenshe = 3, TaFuzhu = 4, TaZhongQiang = 5, TaJuji = 6, TaDian = 7;
     public const int TaHuo = 183, TaShui = 188, TaFeng = 189;
-    public static readonly int[] Buildable = { TaQiang, TaGong, TaZhadan, TaPenshe, TaFuzhu };
+    public static readonly int[] Buildable = { TaQiang, TaGong, TaZhadan, TaPenshe, TaFuzhu, TaDian };
 
     static Transform holder;
     static GameData gd;
@@ -136,7 +137,7 @@ public static class Scene1
         gd.game_keji = new[] { keji };
 
         // Spawn point on marker 0.
-        GameObject kou = At("CHUGUAIKOU", root, 0, 0, 0);
+        GameObject kou = At("CHUGUAIKOU", root, Markers[0].x, 0, Markers[0].z);
         CHUGUAIKOU chuguaikou = Add<CHUGUAIKOU>(kou);
         chuguaikou.chuguaidian = new[] { lb["LuBiao_00"].transform };
         chuguaikou.CD_time = 1;
@@ -242,16 +243,19 @@ public static class Scene1
         gd.Guai = new[] { Monster("Guai_0", "步兵", die), Monster("Guai_1", "斥候", die), Monster("Guai_2", "重装", die) };
 
         gd.Ta = new GameObject[190];
-        Tower(TaQiang, "机枪塔", TA_FL.枪, ShuXing.地, 20, 2.5f, 30, 10, 20, 0.5f, 100, 1f, TaZhongQiang, TaJuji);
-        Tower(TaGong, "弓箭塔", TA_FL.弓, ShuXing.风, 25, 1.5f, 34, 12, 12, 0.6f, 120, 1f);
-        Tower(TaZhadan, "炸弹塔", TA_FL.炸弹, ShuXing.火, 40, 0.8f, 28, 15, 6, 0.4f, 150, 1.2f);
-        Tower(TaPenshe, "喷火塔", TA_FL.喷射, ShuXing.火, 8, 5f, 20, 20, 50, 0.5f, 130, 1.1f);
-        Tower(TaFuzhu, "光环塔", TA_FL.辅助, ShuXing.水, 0, 1f, 30, 20, 1, 1f, 150, 1f);
-        Tower(TaZhongQiang, "重机枪塔", TA_FL.枪, ShuXing.地, 28, 3.5f, 30, 10, 30, 0.5f, 200, 1.2f);
-        Tower(TaJuji, "狙击塔", TA_FL.枪, ShuXing.风, 70, 0.8f, 45, 10, 5, 0.4f, 220, 1.2f);
-        Tower(TaHuo, "火元素", TA_FL.元素, ShuXing.火, 0, 1f, 20, 0, 999, 1f, 0, 1f);
-        Tower(TaShui, "水元素", TA_FL.元素, ShuXing.水, 0, 1f, 20, 0, 999, 1f, 0, 1f);
-        Tower(TaFeng, "风元素", TA_FL.元素, ShuXing.风, 0, 1f, 20, 0, 999, 1f, 0, 1f);
+        // The last arguments are the skills each prefab carries (sueiji).
+        Tower(TaQiang, "机枪塔", TA_FL.枪, ShuXing.地, 20, 2.5f, 30, 10, 20, 0.5f, 100, 1f, new[] { TaZhongQiang, TaJuji },
+            jineng.强化攻击I, jineng.乾坤1);
+        Tower(TaGong, "弓箭塔", TA_FL.弓, ShuXing.风, 25, 1.5f, 34, 12, 12, 0.6f, 120, 1f, null, jineng.毒I, jineng.冷冻瓶);
+        Tower(TaZhadan, "炸弹塔", TA_FL.炸弹, ShuXing.火, 40, 0.8f, 28, 15, 6, 0.4f, 150, 1.2f, null, jineng.燃烧瓶);
+        Tower(TaPenshe, "喷火塔", TA_FL.喷射, ShuXing.火, 8, 5f, 20, 20, 50, 0.5f, 130, 1.1f, null, jineng.小喷射, jineng.燃烧1);
+        Tower(TaFuzhu, "光环塔", TA_FL.辅助, ShuXing.水, 0, 1f, 30, 20, 1, 1f, 150, 1f, null, jineng.攻击光环1, jineng.发电1, jineng.电池1);
+        Tower(TaZhongQiang, "重机枪塔", TA_FL.枪, ShuXing.地, 28, 3.5f, 30, 10, 30, 0.5f, 200, 1.2f, null, jineng.转圈1, jineng.土豪1);
+        Tower(TaJuji, "狙击塔", TA_FL.枪, ShuXing.风, 70, 0.8f, 45, 10, 5, 0.4f, 220, 1.2f, null, jineng.龙卷风1, jineng.火焰献祭1);
+        Tower(TaDian, "电塔", TA_FL.电, ShuXing.风, 30, 1f, 30, 20, 10, 0.5f, 160, 1f, null, jineng.电击1);
+        Tower(TaHuo, "火元素", TA_FL.元素, ShuXing.火, 0, 1f, 20, 0, 999, 1f, 0, 1f, null);
+        Tower(TaShui, "水元素", TA_FL.元素, ShuXing.水, 0, 1f, 20, 0, 999, 1f, 0, 1f, null);
+        Tower(TaFeng, "风元素", TA_FL.元素, ShuXing.风, 0, 1f, 20, 0, 999, 1f, 0, 1f, null);
 
         // One bullet prefab per zidan_leixing, in enum order.
         var zidan = new List<GameObject>();
@@ -295,7 +299,7 @@ public static class Scene1
     }
 
     static TaData Tower(int index, string name, TA_FL fl, ShuXing sx, int gj, float sd, int fw, int zh,
-        int dancang, float huandan, int money, float jy, params int[] up)
+        int dancang, float huandan, int money, float jy, int[] up, params jineng[] jn)
     {
         GameObject go = Obj("Ta_" + index, holder);
         Col(go, 3, false, 8, "Ta");
@@ -320,7 +324,13 @@ public static class Scene1
         t.SJD_MJ = 1;
         t.JIACHENG_B_lv = 5;
         t.JIACHENG_B_shang = 0.5f;
-        t.Upgrade_weapons = new List<int>(up);
+        t.Upgrade_weapons = new List<int>(up ?? new int[0]);
+        foreach (jineng j in jn)
+        {
+            JiNeng s = new JiNeng();
+            s.set_jineng(j, t);
+            t.sueiji.Add(s);
+        }
         t.mairu_money = money;
         t.maichu_money = 0;
         t.dps = (int)(gj * sd);
@@ -337,9 +347,10 @@ public static class Scene1
         t.paita_donghua = Add<Animator>(paotai);
         t.paokou = At("paokou", paotai.transform, 0, 2, 1.5f).transform;
 
-        // Radar: a trigger of one unit, scaled to the range by LeiDa.Chu, on a layer taps don't hit.
+        // Radar: a trigger of half a unit, scaled by the range in LeiDa.Chu (reach: half the range,
+        // as the range marker shows), on a layer taps don't hit.
         GameObject radar = Obj("LeiDa", go.transform);
-        Col(radar, 1, true, 2, "Untagged");
+        Col(radar, 0.5f, true, 2, "Untagged");
         t.leida = Add<LeiDa>(radar);
         t.leida.tadata = t;
 
@@ -361,11 +372,16 @@ public static class Scene1
             tx[i] = Obj("Texiao_" + i, holder);
         foreach (int i in new[] { 25, 26, 27, 28, 29, 30, 33, 44, 47, 48, 49, 50, 51, 52, 54 })
             Add<texiao>(tx[i]);
-        foreach (int i in new[] { 6, 7, 11, 22, 44 })
-            Add<texiao_jineng>(tx[i]);
+        // The skill effects, each set to the skill it is.
+        string[] jineng = { "燃烧瓶", "冷冻瓶", "转圈", "龙卷风", "火焰献祭" };
+        int[] at = { 6, 7, 11, 22, 44 };
+        for (int i = 0; i < at.Length; i++)
+            Add<texiao_jineng>(tx[at[i]]).jineng_name = jineng[i];
         Add<texiao_daxiao>(tx[22]);
+        // The plunder text rises as the death popup's text does.
         Add<up_3dtext>(tx[21]);
         Add<TextMesh>(tx[21]);
+        Add<money_text>(tx[21]).up_sdeep = 5;
         Add<Fangyuzhao>(Obj("防护罩", tx[26].transform));
         // [34]: the tower's CD bar with its logo, no-power icon and the two max-level stars.
         Ta_CDtiao cd = Add<Ta_CDtiao>(tx[34]);
@@ -430,7 +446,7 @@ public static class Scene1
         ctrl.fangda_seep_camera = 5;
         ctrl.minX_camera = -10; ctrl.maxX_camera = 110;
         ctrl.minZ_camera = -20; ctrl.maxZ_camera = 80;
-        ctrl.minY_camera = 40; ctrl.maxY_camera = 160;
+        ctrl.minY_camera = 40; ctrl.maxY_camera = 260;
         ctrl.Kuang_Xuanding = Marker("Kuang_Xuanding");
         ctrl.Kuang_Fanwei = Marker("Kuang_Fanwei");
         ctrl.Kuang_Fanwei_fuzhu = Marker("Kuang_Fanwei_fuzhu");

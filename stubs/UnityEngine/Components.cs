@@ -22,6 +22,7 @@ namespace UnityEngine
     public sealed class TextMesh : Component
     {
         public string text { get; set; } = "";
+        public Color color { get; set; } = Color.white;
     }
 
     public sealed class AudioSource : Behaviour

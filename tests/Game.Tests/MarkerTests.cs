@@ -138,7 +138,7 @@ public class MarkerTests
         Assert.Equal(15 + 9, Passed("LuBiao_09").money);
 
         // A tap on the bank shows its text and its research level.
-        Input.Tap(new Vector3(80, 60, 0));
+        Input.Tap(new Vector3(At("LuBiao_09").x, At("LuBiao_09").z, 0));
         EngineHost.Frames(2);
         TISHIKUANG tishi = gd.gamectrl.TISHIKUANG;
         Assert.True(tishi.gameObject.activeSelf);
@@ -164,7 +164,7 @@ public class MarkerTests
         Assert.Equal(plain.mokang_, jia.mokang_);
 
         // Off the spawn marker, a tap on it opens the enemy panel.
-        Assert.True(TestWorld.RunUntil(() => jia.transform.position.x > 5, 200));
+        Assert.True(TestWorld.RunUntil(() => jia.transform.position.x > At("LuBiao_00").x + 5, 200));
         Input.Tap(new Vector3(jia.transform.position.x, jia.transform.position.z, 0));
         EngineHost.Frames(2);
         UI_Diren diren = gd.gamectrl.UI_DIREN;

@@ -31,7 +31,8 @@ public class PanelTests
         Assert.True(s.gameObject.activeSelf);
         Assert.Same(ta, s.tadata);
         Assert.Equal("机枪塔", s.Text_name.text);
-        Assert.Equal("20 ", s.Text_gongji.text);
+        // 20, and 10% from the 强化攻击I the gun carries.
+        Assert.Equal("22 ", s.Text_gongji.text);
         Assert.Equal("30 ", s.Text_fanwei.text);
         Assert.Equal("点数(3) - - - - - - - - -", s.Text_chanshu.text);
         Assert.Equal("50", s.Text_mai_money.text);
@@ -125,7 +126,7 @@ public class PanelTests
         UI_SHENGJI s = Open(ta);
         BUTTON_fencha_shengji f0 = s.button_fencha_shengji[0], f1 = s.button_fencha_shengji[1];
 
-        // First press: the mark, the comparison (28 / 20 attack) and the range preview.
+        // First press: the mark, the comparison (28 / 22 attack) and the range preview.
         TestWorld.Click("fencha_0");
         Assert.True(f0.is_button);
         Assert.Equal(Color.green, f0.the_image.color);
@@ -143,7 +144,7 @@ public class PanelTests
         Assert.Null(s.db_tadata);
         Assert.Null(s.shengji_fanweikuang_);
         EngineHost.Frame();
-        Assert.Equal("21 ", s.Text_gongji.text);
+        Assert.Equal("23 ", s.Text_gongji.text);
 
         // Second press without the money: refused.
         TestWorld.Click("fencha_0");
@@ -164,11 +165,13 @@ public class PanelTests
         Assert.Same(Plot(0).gameObject, nt.diji);
         Assert.Equal(new[] { 2, 5, 2, 1, 7 }, new[] { nt.SJD_Now, nt.ZUEIHOU_gongji, nt.dengji, nt.suoding, nt.Shadi });
         Assert.Equal(300, nt.maichu_money);
-        // The panel shows the new tower: base 28 with 5 % from points.
+        // The panel shows the new tower: base 28 with 5 % from points and 10% from the gun's 强化攻击I, which it keeps
+        // beside its own skills.
+        Assert.Equal("转圈1,土豪1,强化攻击I,乾坤1", string.Join(",", nt.sueiji.Select(j => j.get_jineng)));
         Assert.Same(nt, s.tadata);
         EngineHost.Frame();
         Assert.Equal("重机枪塔", s.Text_name.text);
-        Assert.Equal("29 ", s.Text_gongji.text);
+        Assert.Equal("31 ", s.Text_gongji.text);
         Assert.Equal("150", s.Text_mai_money.text);
         Assert.Empty(EngineHost.Errors);
     }
@@ -181,7 +184,7 @@ public class PanelTests
         Assert.True(TestWorld.RunUntil(() => CHI.Get_CHI.CHI_MapGuaidata.Count > 0));
         GuaiData g = CHI.Get_CHI.CHI_MapGuaidata.Values.First();
         // Between two markers, so the tap meets the monster.
-        Assert.True(TestWorld.RunUntil(() => g.transform.position.x > 8, 500));
+        Assert.True(TestWorld.RunUntil(() => g.transform.position.x > GameObject.Find("LuBiao_00").transform.position.x + 8, 500));
         Tap(g.transform.position.x, g.transform.position.z);
         UI_Diren d = gd.gamectrl.UI_DIREN;
         Assert.True(d.gameObject.activeSelf);
@@ -202,7 +205,8 @@ public class PanelTests
 
         // The bounty marker shows its research level, the car its text.
         TISHIKUANG t = gd.gamectrl.TISHIKUANG;
-        Tap(80, 60);
+        Vector3 bank = GameObject.Find("LuBiao_09").transform.position;
+        Tap(bank.x, bank.z);
         Assert.True(t.gameObject.activeSelf);
         Assert.Equal("银行", t.Text_biaoti.text);
         Assert.Equal("等级 1", t.Text_dengji.text);
@@ -234,8 +238,8 @@ public class PanelTests
         Guwu guwu = ta.GetComponent<Guwu>();
         Assert.Same(guwu, ta.guwu);
         Assert.Equal(1.25f, guwu.jiacheng, 4);
-        Assert.Equal(25, ta.zong_Gongji);
-        Assert.Equal("25 ", s.Text_gongji.text);
+        Assert.Equal(27, ta.zong_Gongji);
+        Assert.Equal("27 ", s.Text_gongji.text);
         Assert.Equal("16", s.buff_ui[0].text.text);
         Assert.False(s.guwu_button.interactable);
 
@@ -245,7 +249,7 @@ public class PanelTests
         Assert.InRange(frames, 79, 82);
         EngineHost.Frame();
         Assert.True(ta.GetComponent<Guwu>() == null);
-        Assert.Equal(20, ta.zong_Gongji);
+        Assert.Equal(22, ta.zong_Gongji);
         Assert.False(s.buff_ui[0].buff.activeSelf);
         UI_BIANSU.SU = 1;
         Assert.Empty(EngineHost.Errors);
@@ -293,22 +297,22 @@ public class PanelTests
     public void A_generator_charges_up_to_the_batteries_and_an_electric_tower_spends_it()
     {
         GameData gd = TestWorld.Battle();
-        TaData a = Build(0), b = Build(1);
-        Skill(a, jineng.发电6);
-        Skill(b, jineng.电池1);
+        gd.money = 1000;
+        // The aura tower carries 发电1 (0.3 a second) and 电池1 (10 of capacity).
+        Build(2, 4);
         Assert.Equal(10, gd.Max_DianLiang);
-        Assert.Equal(2.2f, gd.Max_CDianLiang, 4);
+        Assert.Equal(0.3f, gd.Max_CDianLiang, 4);
 
-        // 2.2 a second: full after five charges, and it stays at the capacity.
-        Assert.True(TestWorld.RunUntil(() => gd.Now_DianLiang >= 10, 300));
+        // Full after 34 charges, and it stays at the capacity.
+        Assert.True(TestWorld.RunUntil(() => gd.Now_DianLiang >= 10, 1800));
         Assert.Equal(10f, gd.Now_DianLiang);
         EngineHost.Frames(200);
         Assert.Equal(10f, gd.Now_DianLiang);
         Assert.Equal("电量 10/10", gd.ui_top.text_dianliang.text);
 
-        // The electric tower pays 2 for each shot.
-        b.ta_fl = TA_FL.电;
-        Skill(b, jineng.电击1);
+        // The electric tower from the build panel (电击1) pays 2 for each shot.
+        TaData b = Build(0, 5);
+        Assert.Equal(TA_FL.电, b.ta_fl);
         Assert.Equal(2, b.dianji_DL);
         TestWorld.Click("Button_start");
         Assert.True(TestWorld.RunUntil(() => gd.Now_DianLiang < 10, 3000));
@@ -323,34 +327,25 @@ public class PanelTests
         Transform cam = gd.gamectrl.game_camera.transform;
         Assert.Equal(new Vector3(50, 100, 30), cam.position);
 
-        // One finger pans against its movement: 10 * 0.1 * (sensitivity 0.6 + 0.2) = 0.8.
-        Input.SetTouches(new Touch(TouchPhase.Moved, new Vector2(10, 10), new Vector2(10, -5)));
-        EngineHost.Frame();
+        // One finger pans against its movement (the host's drag): 10 * 0.1 * (sensitivity 0.6 + 0.2) = 0.8.
+        Program.Drag(10, -5);
         Assert.Equal(49.2f, cam.position.x, 3);
         Assert.Equal(30.4f, cam.position.z, 3);
-        Input.SetTouches(new Touch(TouchPhase.Moved, new Vector2(10, 10), new Vector2(-5000, 5000)));
-        EngineHost.Frame();
-        Input.SetTouches();
+        Program.Drag(-5000, 5000);
         EngineHost.Frames(2);
         Assert.Equal(new Vector3(110, 100, -20), cam.position);
 
-        // Fingers moving apart zoom in down to the lowest height, together out to the highest.
-        for (int i = 1; i <= 30; i++)
-        {
-            Input.SetTouches(new Touch(TouchPhase.Moved, Vector2.zero, Vector2.zero), new Touch(TouchPhase.Moved, new Vector2(10 * i, 0), Vector2.zero));
-            EngineHost.Frame();
-        }
-        Input.SetTouches();
+        // Fingers moving apart (the host's pinch) zoom in down to the lowest height, together out to the highest,
+        // where the height flags are up.
+        for (int i = 0; i < 30; i++)
+            Program.Pinch(10);
         EngineHost.Frames(2);
         Assert.Equal(40f, cam.position.y);
-        for (int i = 1; i <= 40; i++)
-        {
-            Input.SetTouches(new Touch(TouchPhase.Moved, Vector2.zero, Vector2.zero), new Touch(TouchPhase.Moved, new Vector2(1000 - 10 * i, 0), Vector2.zero));
-            EngineHost.Frame();
-        }
-        Input.SetTouches();
+        for (int i = 0; i < 50; i++)
+            Program.Pinch(-10);
         EngineHost.Frames(2);
-        Assert.Equal(160f, cam.position.y);
+        Assert.Equal(260f, cam.position.y);
+        Assert.True(gd.gamectrl.IS_camera_y_230);
         Assert.Empty(EngineHost.Errors);
     }
 }

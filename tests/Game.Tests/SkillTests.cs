@@ -35,13 +35,14 @@ public class SkillTests
     {
         TestWorld.Battle();
         TaData ta = Build(0);
-        int gj = Attack(ta);
-        JiNeng j = Skill(ta, jineng.强化攻击III);
-        Assert.Equal((int)(ta.jichu_gongji2 * 0.3f), ta.JIACHENG_gongji);
-        Assert.Equal(gj + ta.JIACHENG_gongji, Attack(ta));
+        // The gun carries 强化攻击I: 10% of its base attack.
+        int I = (int)(ta.jichu_gongji2 * 0.1f), III = (int)(ta.jichu_gongji2 * 0.3f);
+        Assert.Equal(I, ta.JIACHENG_gongji);
+        int gj = Attack(ta) - I;
         // Two stat skills of a kind add up.
-        Skill(ta, jineng.强化攻击I);
-        Assert.Equal((int)(ta.jichu_gongji2 * 0.3f) + (int)(ta.jichu_gongji2 * 0.1f), ta.JIACHENG_gongji);
+        Skill(ta, jineng.强化攻击III);
+        Assert.Equal(III + I, ta.JIACHENG_gongji);
+        Assert.Equal(gj + III + I, Attack(ta));
 
         ta.sueiji.Clear();
         ta.NEW();
@@ -110,7 +111,8 @@ public class SkillTests
         Input.Tap(new Vector3(ta.transform.position.x, ta.transform.position.z, 0));
         EngineHost.Frames(2);
 
-        TestWorld.Click("jineng_button_0");
+        // The gun's own 乾坤1 is the first skill button.
+        TestWorld.Click("jineng_button_1");
         // 500 coins; towers in reach get 30% + skill/4000 of attack and skill for 60 s; 180 s cooldown.
         Assert.Equal(500, gd.money);
         Assert.Equal(0.3f + ta.zong_jineng / 4000f, ta.tuhao_jc_xs, 5);
@@ -119,7 +121,7 @@ public class SkillTests
         Assert.Equal((int)(gj * (ta.tuhao_jc_xs + 1)), Attack(ta));
 
         // Cooling down: a second press takes nothing.
-        TestWorld.Click("jineng_button_0");
+        TestWorld.Click("jineng_button_1");
         Assert.Equal(500, gd.money);
 
         // The boost ends after 60 refresh ticks, the cooldown after 180 (a tick every 3 frames at 25x).
@@ -130,11 +132,11 @@ public class SkillTests
         Assert.True(TestWorld.RunUntil(() => ta.texiao_tuhao_nowcd <= 0, 500));
         Time.timeScale = 1;
         // Money must be more than the price.
-        TestWorld.Click("jineng_button_0");
+        TestWorld.Click("jineng_button_1");
         Assert.Equal(500, gd.money);
         Assert.Equal("铜币不足", gd.ui_top.text_tishi.text);
         gd.money = 501;
-        TestWorld.Click("jineng_button_0");
+        TestWorld.Click("jineng_button_1");
         Assert.Equal(1, gd.money);
         Assert.Empty(EngineHost.Errors);
     }
@@ -196,6 +198,140 @@ public class SkillTests
         TestWorld.Click("Button_start");
         // They fight the first wave with all of it.
         Assert.True(TestWorld.RunUntil(() => ta.Sum(t => t.Shadi) >= 5, 1500));
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    // A skill effect as the tower puts it out (GONGJI, TaData).
+    static GameObject Effect(int i, Vector3 p, TaData ta)
+    {
+        GameObject tx = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[i], p, new Quaternion());
+        tx.GetComponent<texiao_jineng>().NEW(ta);
+        return tx;
+    }
+
+    [Fact]
+    public void The_tornado_deals_magic_damage_in_its_radius_each_second_for_three_seconds()
+    {
+        TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.龙卷风1);
+        // Out of the tower's reach: one in the eye (with 50 wounds), one inside the radius 5, one outside.
+        GuaiData eye = Monster(45, 30, 10000, ShuXing.火, 0, 8), inside = Monster(48, 30, 10000, ShuXing.火, 0, 8);
+        GuaiData outside = Monster(52, 30, 10000, ShuXing.火, 0, 8);
+        eye.Shang_buff = 50;
+        GameObject tx = Effect(22, eye.transform.position, ta);
+
+        EngineHost.Frames(48);
+        Assert.Equal(10000, inside.Hp_now);
+        EngineHost.Frames(5);
+        // 100 + 100% of the skill stat, +1% a wound; magic damage adds 1.
+        long sh = 100 + ta.zong_jineng;
+        Assert.Equal(10000 - sh - 1, inside.Hp_now);
+        Assert.Equal(10000 - sh * 150 / 100 - 1, eye.Hp_now);
+        EngineHost.Frames(105);
+        Assert.Equal(10000 - 3 * (sh + 1), inside.Hp_now);
+        Assert.Equal(10000, outside.Hp_now);
+        Assert.True(tx == null);
+        EngineHost.Frames(100);
+        Assert.Equal(10000 - 3 * (sh + 1), inside.Hp_now);
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void The_frozen_ground_applies_the_towers_hit_effects_within_10_for_five_seconds()
+    {
+        TestWorld.Battle();
+        // The bow carries 毒I and 冷冻瓶.
+        TaData bow = Build(0, 1);
+        GuaiData inside = Monster(45, 30, 10000, ShuXing.火, 0, 8), outside = Monster(62, 30, 10000, ShuXing.火, 0, 8);
+        GameObject tx = Effect(7, new Vector3(50, 0, 30), bow);
+
+        EngineHost.Frames(21);
+        Assert.Equal(bow.zong_texiao_du.du_sh, inside.Du.du_sh);
+        Assert.Same(bow, inside.Du.tadata);
+        Assert.Equal(0, outside.Du.du_sh);
+        Assert.True(TestWorld.RunUntil(() => tx == null, 300));
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void The_spin_hits_every_enemy_on_the_radar_each_second_and_executes_at_half_the_threshold()
+    {
+        TestWorld.Battle();
+        TaData ta = Build(0);
+        // 转圈1: 100% of attack; 斩杀: 4%, twice that on a hit.
+        Skill(ta, jineng.转圈1);
+        Skill(ta, jineng.斩杀);
+        // It does not shoot: only the spin hits.
+        ta.enabled = false;
+        Vector3 p = ta.transform.position;
+        GuaiData full = Monster(p.x + 5, p.z, 10000, ShuXing.火, 0, 8), low = Monster(p.x - 5, p.z, 10000, ShuXing.火, 0, 8);
+        GuaiData lower = Monster(p.x, p.z + 5, 10000, ShuXing.火, 0, 8), far = Monster(p.x + 25, p.z, 10000, ShuXing.火, 0, 8);
+        low.Hp_now = 600;
+        lower.Hp_now = 300;
+        EngineHost.Frame();
+        Assert.Equal(3, ta.leida.leida.Count);
+        GameObject tx = Effect(11, ta.paotai.position, ta);
+
+        EngineHost.Frames(53);
+        // Physical: the armour rule adds 1.
+        long sh = ta.zong_Gongji + 1;
+        Assert.Equal(10000 - sh, full.Hp_now);
+        Assert.Equal(600 - sh, low.Hp_now);
+        Assert.True(lower == null);
+        Assert.Equal(10000, far.Hp_now);
+        EngineHost.Frames(105);
+        Assert.Equal(10000 - 3 * sh, full.Hp_now);
+        Assert.True(tx == null);
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void The_fire_sacrifice_burns_around_its_monster_and_goes_when_the_monster_is_destroyed()
+    {
+        TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.火焰献祭1);
+        GuaiData target = Monster(45, 30, 10000, ShuXing.火, 0, 8), near = Monster(52, 30, 10000, ShuXing.火, 0, 8);
+        GameObject tx = Effect(44, target.transform.position, ta);
+        tx.GetComponent<texiao>().NEW(target.gameObject);
+
+        EngineHost.Frames(53);
+        // 70% of the skill stat as true damage, and again as magic damage (+1).
+        long sh = (long)(ta.zong_jineng * ta.texiao_xianji_xs);
+        Assert.Equal(10000 - sh - (sh + 1), near.Hp_now);
+        target.transform.position = new Vector3(40, 0, 30);
+        EngineHost.Frame();
+        Assert.Equal(target.transform.position, tx.transform.position);
+        UnityEngine.Object.Destroy(target.gameObject);
+        EngineHost.Frames(2);
+        Assert.True(tx == null);
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void A_plunder_pays_and_shows_its_coins_in_yellow_rising_for_a_second()
+    {
+        GameData gd = TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.获取1);
+        ta.texiao_sougua = 100;
+        GuaiData g = Monster(45, 30, 10000, ShuXing.火, 0, 8);
+        int money = gd.money;
+        ZIDAN z = CHI.Get_CHI.Instantiate_ZIDAN(gd.JINENG.GameObject_zidan[0], ta.paokou.position, ta.paokou.rotation);
+        z.zd(g, ta, zidan_xiaoguo.普攻);
+        Assert.True(TestWorld.RunUntil(() => z == null, 200));
+
+        // 8 coins x 1.15.
+        Assert.Equal(money + 9, gd.money);
+        TextMesh text = GameObject.Find("Texiao_21(Clone)").GetComponent<TextMesh>();
+        Assert.Equal("9", text.text);
+        Assert.Equal(Color.yellow, text.color);
+        float y = text.transform.position.y;
+        EngineHost.Frames(10);
+        Assert.True(text.transform.position.y > y);
+        EngineHost.Frames(45);
+        Assert.True(text == null);
         Assert.Empty(EngineHost.Errors);
     }
 

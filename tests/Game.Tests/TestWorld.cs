@@ -83,6 +83,18 @@ public static class TestWorld
     }
 
     /// <summary>
+    /// A monster made as CHUGUAIKOU makes one, at (x, z); it stands still unless given a speed.
+    /// </summary>
+    public static GuaiData Monster(float x, float z, long hp, ShuXing lei, int hujia, int money, float speed = 0)
+    {
+        GameData gd = GameData.gamedata;
+        GuaiData g = gd.chu_GameObject(gd.Guai[0], new Vector3(x, 0, z), new Quaternion()).GetComponent<GuaiData>();
+        gd.nowGuai += 1;
+        g.new_guai_shezhi(hp, lei, hujia, 0, speed, 1, money, "测试怪-", new Vector3(1, 1, 1), 0, Guai_JiNeng_enum.无);
+        return g;
+    }
+
+    /// <summary>
     /// Runs frames until the condition holds (at most max frames); false if it never did.
     /// </summary>
     public static bool RunUntil(Func<bool> done, int max = 5000)

@@ -5,16 +5,6 @@ using Xunit;
 // Issue 4: towers built on a tapped plot, their bullets, the damage rule, kills and levels - in the host's battle scene.
 public class TowerTests
 {
-    // A monster made as CHUGUAIKOU makes one, standing still at (x, z).
-    static GuaiData Monster(float x, float z, long hp, ShuXing lei, int hujia, int money)
-    {
-        GameData gd = GameData.gamedata;
-        GuaiData g = gd.chu_GameObject(gd.Guai[0], new Vector3(x, 0, z), new Quaternion()).GetComponent<GuaiData>();
-        gd.nowGuai += 1;
-        g.new_guai_shezhi(hp, lei, hujia, 0, 0, 1, money, "测试怪-", new Vector3(1, 1, 1), 0, Guai_JiNeng_enum.无);
-        return g;
-    }
-
     [Fact]
     public void A_second_press_builds_on_the_plot_and_research_is_applied_once()
     {
@@ -45,7 +35,8 @@ public class TowerTests
         Assert.Equal(plot.transform.position, ta.transform.position);
         Assert.Equal(Scene1.TaQiang, ta.moxing);
         Assert.Equal(22, ta.JICHU_gongJi);
-        Assert.Equal(22, ta.zong_Gongji);
+        // And 10% of the base from the 强化攻击I the gun carries.
+        Assert.Equal(24, ta.zong_Gongji);
         Assert.Equal(150, gd.money);
         Assert.Equal(1, gd.ta_renkou_now);
         Assert.Equal("铜币 150", gd.ui_top.text_money.text);
@@ -78,7 +69,7 @@ public class TowerTests
     {
         GameData gd = TestWorld.Battle();
         TaData ta = Build(0);
-        GuaiData guai = Monster(25, 40, 300, ShuXing.火, 0, 8);
+        GuaiData guai = Monster(25, 30, 300, ShuXing.火, 0, 8);
         int money = gd.money;
         Assert.Equal(0, ta.dengji);
 
@@ -108,12 +99,32 @@ public class TowerTests
     }
 
     [Fact]
+    public void A_monster_walking_past_at_the_edge_of_the_range_is_shot_and_one_beyond_it_is_not()
+    {
+        TestWorld.Battle();
+        TaData ta = Build(0);
+        // The reach is half the range, as the range marker shows; a monster's body reaches one unit further.
+        float reach = ta.zong_fanwei / 2f;
+        Vector3 p = ta.transform.position;
+        GuaiData edge = Monster(p.x - 20, p.z - reach - 0.5f, 10000, ShuXing.火, 0, 8, 6);
+        GuaiData beyond = Monster(p.x - 20, p.z - reach - 2.5f, 10000, ShuXing.火, 0, 8, 6);
+        edge.guaigo.go_nextlubiao(new Vector3(p.x + 20, 0, edge.transform.position.z));
+        beyond.guaigo.go_nextlubiao(new Vector3(p.x + 20, 0, beyond.transform.position.z));
+
+        Assert.True(TestWorld.RunUntil(() => edge.Hp_now < edge.Hp_max, 400));
+        Assert.True(TestWorld.RunUntil(() => beyond.transform.position.x >= p.x + 19, 600));
+        Assert.Equal(beyond.Hp_max, beyond.Hp_now);
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
     public void A_bullet_hit_takes_armour_and_element_into_account()
     {
         GameData gd = TestWorld.Battle();
         TaData ta = Build(0);
         Assert.Equal(ShuXing.地, ta.shuxing);
-        Assert.Equal(20, ta.zong_Gongji);
+        // 20, and 10% from the 强化攻击I the gun carries.
+        Assert.Equal(22, ta.zong_Gongji);
         // Far out of the tower's range: only the bullets sent here hit it.
         GuaiData guai = Monster(90, 50, 10000, ShuXing.火, 100, 8);
 
@@ -125,20 +136,20 @@ public class TowerTests
             EngineHost.Frame();
         }
 
-        // 100 armour halves 20; 地 against 火 is even; physical damage adds 1.
+        // 100 armour halves 22; 地 against 火 is even; physical damage adds 1.
         Shot();
-        Assert.Equal(10000 - 11, guai.Hp_now);
+        Assert.Equal(10000 - 12, guai.Hp_now);
         // No armour, and 地 beats 水: 150%.
         guai.Hujia = 0;
         guai.hujia_leixing = ShuXing.水;
         Shot();
-        Assert.Equal(10000 - 11 - 31, guai.Hp_now);
+        Assert.Equal(10000 - 12 - 34, guai.Hp_now);
         // 风 armour beats 地: 75%.
         guai.hujia_leixing = ShuXing.风;
         Shot();
-        Assert.Equal(10000 - 11 - 31 - 16, guai.Hp_now);
+        Assert.Equal(10000 - 12 - 34 - 17, guai.Hp_now);
         // Experience counts the damage before armour (the tower starts with 1).
-        Assert.Equal(1 + 60, ta.exp);
+        Assert.Equal(1 + 66, ta.exp);
         Assert.Empty(EngineHost.Errors);
     }
 
