@@ -91,7 +91,8 @@ public class texiao_jineng : MonoBehaviour
                 case "火焰献祭":
                     long sh = (long)(tadata.zong_jineng * tadata.texiao_xianji_xs);
                     guai.zhenshi_shanghai(sh, tadata);
-                    mofa(guai, sh);
+                    if (guai.Shang_buff > 0)
+                    { guai.mofashanghai((sh * guai.Shang_buff / 100), tadata); }
                     break;
                 default:
                     // The burning or frozen ground applies the tower's hit effects once.

@@ -297,9 +297,13 @@ public class SkillTests
         tx.GetComponent<texiao>().NEW(target.gameObject);
 
         EngineHost.Frames(53);
-        // 70% of the skill stat as true damage, and again as magic damage (+1).
+        // 70% of the skill stat as true damage; no magic damage without wounds.
         long sh = (long)(ta.zong_jineng * ta.texiao_xianji_xs);
-        Assert.Equal(10000 - sh - (sh + 1), near.Hp_now);
+        Assert.Equal(10000 - sh, near.Hp_now);
+        // With 50 wounds, magic damage of true x 50 / 100 (+1).
+        near.Shang_buff = 50;
+        EngineHost.Frames(50);
+        Assert.Equal(10000 - 2 * sh - (sh * 50 / 100 + 1), near.Hp_now);
         target.transform.position = new Vector3(40, 0, 30);
         EngineHost.Frame();
         Assert.Equal(target.transform.position, tx.transform.position);
