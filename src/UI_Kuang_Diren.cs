@@ -15,12 +15,12 @@ public class UI_Kuang_Diren : MonoBehaviour
     }
     void LateUpdate()
     {
-        if (guai == null)
+        // Nothing to follow yet; the monster died (it is destroyed) or the tower went: the marker goes too.
+        if ((object)guai == null)
         {
             return;
         }
-        // The monster died or the tower went: the marker goes too.
-        if (!guai.activeInHierarchy)
+        if (guai == null || !guai.activeInHierarchy)
         {
             guai = null;
             GameData.gamedata.shan_GameObject(gameObject);

@@ -193,7 +193,9 @@ public class PanelTests
         Assert.Equal(g.Hp_now + " / " + g.Hp_max, d.Text_hp.text);
         Assert.Contains("护甲" + g.Hujia, d.Text_hujia.text);
 
-        // Focus fire; the kill clears it and the panel hides.
+        // Focus fire; the kill clears it, the panel hides and the marker goes.
+        GameObject marker = GameObject.Find("Kuang_Diren(Clone)");
+        Assert.True(marker.activeSelf);
         TestWorld.Click("Button_jihuo");
         Assert.Same(g, d.jihuo);
         Assert.True(d.jihuo_tub.activeSelf);
@@ -202,6 +204,8 @@ public class PanelTests
         Assert.Null(d.jihuo);
         Assert.False(d.jihuo_tub.activeSelf);
         Assert.False(d.gameObject.activeSelf);
+        EngineHost.Frame();
+        Assert.True(marker == null);
 
         // The bounty marker shows its research level, the car its text.
         TISHIKUANG t = gd.gamectrl.TISHIKUANG;
