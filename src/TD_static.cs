@@ -82,7 +82,7 @@ public static class TD_static
     }
 
     //---------------------↓科技 (research levels of the account save)
-    static int keji_ji(string name)
+    public static int Keji(string name)
     {
         List<keji> kejishu = static_GAMEDATASAVE.kejishu;
         for (int i = 0; i < kejishu.Count; i++)
@@ -94,44 +94,40 @@ public static class TD_static
         }
         return 0;
     }
-    public static int Keji(string name)
-    {
-        return keji_ji(name);
-    }
     public static int GH_GJ(string name)
     {
-        return keji_ji(name);
+        return Keji(name);
     }
     // The class lookups read the entry "<class>-<research>", e.g. "电-特殊强化".
     public static int ZhongJi(TA_FL fl)
     {
-        return keji_ji(fl + "-终极技能");
+        return Keji(fl + "-终极技能");
     }
     public static int teshu(TA_FL fl)
     {
-        return keji_ji(fl + "-特殊强化");
+        return Keji(fl + "-特殊强化");
     }
     public static int ta_maxdengji(TA_FL fl)
     {
-        return keji_ji(fl + "-最大等级");
+        return Keji(fl + "-最大等级");
     }
     // Multipliers: 1 plus 1% per level.
     public static float ta_Gongji(TA_FL fl)
     {
-        return 1 + keji_ji(fl + "-攻击强化") * 0.01f;
+        return 1 + Keji(fl + "-攻击强化") * 0.01f;
     }
     public static float zhihui(TA_FL fl)
     {
-        return 1 + keji_ji(fl + "-智慧强化") * 0.01f;
+        return 1 + Keji(fl + "-智慧强化") * 0.01f;
     }
     public static float jingyanbeilv(TA_FL fl)
     {
-        return 1 + keji_ji(fl + "-经验倍率") * 0.01f;
+        return 1 + Keji(fl + "-经验倍率") * 0.01f;
     }
     // A fraction (1% per level); keji_ta adds 1 itself.
     public static float fuzhu_fanwei(TA_FL fl)
     {
-        return keji_ji(fl + "-辅助范围") * 0.01f;
+        return Keji(fl + "-辅助范围") * 0.01f;
     }
 
     /// <summary>
