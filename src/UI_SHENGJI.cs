@@ -954,6 +954,26 @@ public class UI_SHENGJI : MonoBehaviour
 
     }
 
+    public void click_yijian_jiadian()
+    {
+        GameData.gamedata.IS_Jiadian = !GameData.gamedata.IS_Jiadian;
+        if (GameData.gamedata.IS_Jiadian)
+        {
+            PlayerPrefs.SetInt("IS_Jiadian", 1);
+            yijian_jiadian_img.color = Color.green;
+        }
+        else
+        {
+            PlayerPrefs.SetInt("IS_Jiadian", 0);
+            yijian_jiadian_img.color = Color.grey;
+        }
+
+        GameData.gamedata.gamesource.playsource(8, 1, 1);
+
+        NEW();
+
+    }
+
 
 
 

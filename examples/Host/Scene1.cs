@@ -552,6 +552,7 @@ public static class Scene1
         Wire(s.button_j_sudu, () => s.click_jiadian(2));
         Wire(s.button_j_fanwei, () => s.click_jiadian(3));
         Wire(s.button_j_zhihui, () => s.click_jiadian(4));
+        Wire(s.yijian_jiadian, s.click_yijian_jiadian);
         Wire(s.jili_button, gd.jili_click);
         Wire(s.guwu_button, gd.guwu_click);
         Wire(s.chengzhang_button, gd.chengzhang_click);

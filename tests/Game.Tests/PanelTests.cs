@@ -48,9 +48,10 @@ public class PanelTests
         Assert.Equal("30=\n基础范围30*点数0%+(技能)", s.zhuxi.text.text);
         Assert.Equal("1\n范+", s.text_j_fanwei.text);
 
-        // One-click mode (the setting IS_Jiadian) spends every point left on that stat.
-        PlayerPrefs.SetInt("IS_Jiadian", 1);
-        gd.new_shezhi();
+        // The one-click button turns on the mode that spends every point left on that stat.
+        TestWorld.Click("yijian_jiadian");
+        Assert.Equal(1, PlayerPrefs.GetInt("IS_Jiadian"));
+        Assert.Equal("0\n攻++", s.text_j_gong.text);
         TestWorld.Click("button_j_gong");
         Assert.Equal(2, ta.ZUEIHOU_gongji);
         Assert.Equal(0, ta.SJD_Now);
@@ -58,6 +59,13 @@ public class PanelTests
         Assert.False(s.button_j_gong.interactable);
         s.click_jiadian(2);
         Assert.Equal(0, ta.ZUEIHOU_sudu);
+        // A second press (usable with a new point) turns it off again.
+        ta.SJD_Now = 1;
+        EngineHost.Frame();
+        TestWorld.Click("yijian_jiadian");
+        Assert.False(gd.IS_Jiadian);
+        Assert.Equal(0, PlayerPrefs.GetInt("IS_Jiadian"));
+        Assert.Equal("2\n攻+", s.text_j_gong.text);
 
         // A tap on empty ground closes the panel and its tooltip.
         Tap(50, 30);
