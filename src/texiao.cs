@@ -25,6 +25,13 @@ public class texiao : MonoBehaviour
             GameData.gamedata.shan_GameObject(gameObject);
             return;
         }
+        gensui();
+    }
+    /// <summary>
+    /// 跟随: the effect stands where the monster stands.
+    /// </summary>
+    protected virtual void gensui()
+    {
         transform.position = guai.transform.position;
     }
 }
