@@ -606,7 +606,7 @@ public class GONGJI : MonoBehaviour
             while (true)
             {
                 a = UnityEngine.Random.Range(0, zidan.coll.Length);
-                if (zidan.coll[a].gameObject != guaidata.gameObject && zidan.coll[a].gameObject.activeInHierarchy)
+                if (zidan.coll[a] && zidan.coll[a].gameObject != guaidata.gameObject && zidan.coll[a].gameObject.activeInHierarchy)
                 {
                     break;
                 }
@@ -620,9 +620,10 @@ public class GONGJI : MonoBehaviour
                 }
             }
 
-            zidan.guaidata = CHI.Get_CHI.GetChi_Guaidata(zidan.coll[a].gameObject);
+            // A pick that is gone or died since the first hit leaves no monster: the bullet then goes.
+            zidan.guaidata = zidan.coll[a] ? CHI.Get_CHI.GetChi_Guaidata(zidan.coll[a].gameObject) : null;
 
-            zidan.look_guai();
+            if (zidan.guaidata != null) zidan.look_guai();
 
             zidan.gongjicishu++;
         }
@@ -675,9 +676,9 @@ public class GONGJI : MonoBehaviour
             if (target != null && target.die == false && tadata)
             {
                 target.shoushang(tadata.zong_Gongji, tadata);
-            }
 
-            jiance_jineng(tadata, target, zidan);
+                jiance_jineng(tadata, target, zidan);
+            }
         }
 
         //播放特效                 
@@ -699,7 +700,7 @@ public class GONGJI : MonoBehaviour
         int baozafanwei = 15;
         if (GameData.gamedata.game_xkj.baozha)
         {
-            baozafanwei += 5;
+            baozafanwei += GameData.gamedata.game_xkj.baozha_x;
         }
         Collider[] targetArr = Physics.OverlapSphere(guaidata.transform.position, baozafanwei, 512);//寻找所有碰撞范围内物体
         for (int a = 0; a < targetArr.Length; a++)
@@ -709,9 +710,9 @@ public class GONGJI : MonoBehaviour
             if (target != null && target.die == false)
             {
                 target.shoushang((int)(tadata.zong_Gongji * tadata.zong_baoji_sh), tadata);
-            }
 
-            jiance_jineng(tadata, target, zidan);
+                jiance_jineng(tadata, target, zidan);
+            }
         }
 
         //播放特效                 
@@ -795,6 +796,10 @@ public class GONGJI : MonoBehaviour
                 if(GameData.gamedata.IS_Texiao) GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[8], targetArr[a].transform.position, targetArr[a].transform.rotation);
             }
         }
+
+        jiance_jineng(tadata, guaidata, zidan);
+
+        zidan.shan();
     }
 
     /// <summary>

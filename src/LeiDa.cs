@@ -46,7 +46,7 @@ public class LeiDa : MonoBehaviour
             // in this tower's list.
             if (GameData.gamedata.gamectrl.UI_DIREN.jihuo != null)
             {
-                Collider c = leida.Find(ss => ss.gameObject == GameData.gamedata.gamectrl.UI_DIREN.jihuo.gameObject);
+                Collider c = leida.Find(ss => ss != null && ss.gameObject == GameData.gamedata.gamectrl.UI_DIREN.jihuo.gameObject);
 
                 if (c != null)
                 {
@@ -114,6 +114,8 @@ public class LeiDa : MonoBehaviour
             Collider maxcoll = null;
             for (int i = 0; i < leida.Count; i++)
             {
+                // A monster destroyed since the last prune is passed over.
+                if (leida[i] == null) continue;
                 GuaiData guaiData = CHI.Get_CHI.GetChi_Guaidata(leida[i].gameObject);
                 if (guaiData.Hp_now > maxHP)
                 {

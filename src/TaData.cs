@@ -3045,7 +3045,7 @@ public class TaData : MonoBehaviour
             {
                 zaoleipi_S_n -= NEW_TIME_GO * UI_BIANSU.SU;
             }
-            else if (leida.leida.Count > 0)
+            else if (leida.HP_zueiduo())
             {
                 // The cost is a fraction of the maximum power, but it is paid from the current
                 // power. The cast needs the current power to be at least the cost and above 0.

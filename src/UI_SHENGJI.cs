@@ -741,6 +741,7 @@ public class UI_SHENGJI : MonoBehaviour
             if( tadata.texiao_huihuo.get_jineng == jineng.乾坤1 || tadata.texiao_huihuo.get_jineng == jineng.乾坤2 || tadata.texiao_huihuo.get_jineng == jineng.乾坤3)
             {
                 jineng_button[zd_index].gameObject.SetActive(true);
+                jineng_button[zd_index].interactable = true;
                 jineng_tu[zd_index].sprite = tadata.texiao_huihuo.get_jineng_tubiao();
                 jineng_tu[zd_index].color = tadata.texiao_huihuo.get_jineng_color();
 

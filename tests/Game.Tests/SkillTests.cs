@@ -149,8 +149,14 @@ public class SkillTests
         Skill(ta, jineng.乾坤2);
         int gj = Attack(ta);
         Assert.False(ta.texiao_huihuo_IS);
-        Input.Tap(new Vector3(ta.transform.position.x, ta.transform.position.z, 0));
-        EngineHost.Frames(2);
+        // A bow tower whose 土豪 cools down, selected first, leaves the first button usable for 乾坤.
+        gd.money = 1000;
+        TaData bow = Build(1, 1);
+        Skill(bow, jineng.土豪1);
+        Tap(bow.transform.position.x, bow.transform.position.z);
+        TestWorld.Click("jineng_button_0");
+        Assert.True(bow.texiao_tuhao_nowcd > 0);
+        Tap(ta.transform.position.x, ta.transform.position.z);
 
         TestWorld.Click("jineng_button_0");
         Assert.True(ta.texiao_huihuo_IS);
@@ -336,6 +342,59 @@ public class SkillTests
         Assert.True(text.transform.position.y > y);
         EngineHost.Frames(45);
         Assert.True(text == null);
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    // Mends GONGJI.cs xiaoguo_4/6/7/10_b and LeiDa.HP_zueiduo: a monster killed this frame (out of the
+    // registry, not yet destroyed) or destroyed since the radar's last prune is passed over.
+    [Fact]
+    public void Area_hits_bounces_and_the_radar_pass_over_a_monster_that_died_this_frame()
+    {
+        GameData gd = TestWorld.Battle();
+        TaData ta = Build(0);
+        Skill(ta, jineng.毒I);
+        Skill(ta, jineng.电击1);
+        // Out of the tower's reach: only the bullets sent here hit them.
+        GuaiData a = Monster(90, 50, 100000, ShuXing.火, 0, 8);
+
+        ZIDAN Shot(zidan_xiaoguo xiaoguo)
+        {
+            GuaiData dead = Monster(92, 50, 1, ShuXing.火, 0, 8);
+            ZIDAN z = CHI.Get_CHI.Instantiate_ZIDAN(gd.JINENG.GameObject_zidan[(int)zidan_leixing.石头], a.transform.position, new Quaternion());
+            z.zd(a, ta, xiaoguo);
+            a.Du.du_time = 0;
+            // Killed by a hit earlier in the frame, as its own FixedUpdate settles it.
+            dead.shoushang(1000, ta);
+            dead.SH_update();
+            Assert.True(dead.die);
+            EngineHost.Frame();
+            Assert.Empty(EngineHost.Errors);
+            return z;
+        }
+
+        // Explosions and the crit splash hit the live monster, with the tower's hit effects (poison).
+        foreach (zidan_xiaoguo x in new[] { zidan_xiaoguo.爆炸, zidan_xiaoguo.暴击爆炸, zidan_xiaoguo.溅射暴击 })
+        {
+            long hp = a.Hp_now;
+            ZIDAN z = Shot(x);
+            Assert.True(a.Du.du_time > 0, x.ToString());
+            EngineHost.Frame();
+            Assert.True(a.Hp_now < hp);
+            Assert.True(z == null);
+        }
+        // A bounce (电击1) that picks the dead one ends: the bullet goes.
+        ZIDAN b = Shot(zidan_xiaoguo.弹跳攻击);
+        EngineHost.Frames(2);
+        Assert.True(b == null);
+
+        // The radar: a monster killed as it enters is destroyed at the frame's end, still on the list.
+        GuaiData near = Monster(25, 30, 100000, ShuXing.火, 0, 8);
+        GuaiData gone = Monster(25, 28, 1, ShuXing.火, 0, 8);
+        gone.shoushang(1000, ta);
+        gone.SH_update();
+        EngineHost.Frame();
+        Assert.Equal(2, ta.leida.leida.Count);
+        Assert.Same(near.gameObject, ta.leida.HP_zueiduo().gameObject);
         Assert.Empty(EngineHost.Errors);
     }
 
