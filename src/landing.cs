@@ -33,6 +33,8 @@ public class landing : MonoBehaviour {
 	private AsyncOperation async;
 	public Text text_jcdcl;//旧存档转存提示文字
 	public GameObject win_jcdcl;//旧存档转存窗口
+	bool jcdcl_tishi;//旧存档转存窗口已弹出过,关掉后不再弹出
+	bool huifu_ing;//网络存档下载中,进入游戏按钮不可用
 	void Awake()
 	{
 		if (Application.platform == RuntimePlatform.Android|| Application.platform == RuntimePlatform.IPhonePlayer)
@@ -287,9 +289,12 @@ public class landing : MonoBehaviour {
 
 		Game.getInstance().release();
        
+		if (Application.platform == RuntimePlatform.Android)//Java接口只在android上有
+		{
 		   AndroidJavaClass jc = new AndroidJavaClass("com.game.framework.unity.MainActivity");
 			AndroidJavaObject jo=jc.GetStatic<AndroidJavaObject>("mActivity");
 			jo.Call("reInit");
+		}
 
 		Game.getInstance().init(appKey, appSecret, privateKey, server_url);
 		GameUser.getInstance().setListener(this, "UserExternalCall");
@@ -395,6 +400,7 @@ public class landing : MonoBehaviour {
 		}
 		catch
 		{
+			return;//没有game节点,无参数可读
 		}//try
 
 
@@ -452,14 +458,14 @@ public class landing : MonoBehaviour {
 						case "hp":
 						if(!string.IsNullOrEmpty(dataNode.InnerText))
 							{
-								float hp = float.Parse(dataNode.InnerText);
+								float hp = float.Parse(dataNode.InnerText, System.Globalization.CultureInfo.InvariantCulture);
 								PlayerPrefs.SetFloat("WEB_HP", hp);
 							}
 							break;
 						case "jia":
 						if(!string.IsNullOrEmpty(dataNode.InnerText))
 							{
-								float jia = float.Parse(dataNode.InnerText);
+								float jia = float.Parse(dataNode.InnerText, System.Globalization.CultureInfo.InvariantCulture);
 								PlayerPrefs.SetFloat("WEB_JIA", jia);
 							}
 							break;
@@ -501,7 +507,7 @@ public class landing : MonoBehaviour {
 		else
 		{
 			load_image.fillAmount = 1;
-			gamestart.interactable = true;
+			gamestart.interactable = !huifu_ing;
 		}
 	}
 	#endregion
@@ -557,6 +563,7 @@ public class landing : MonoBehaviour {
 	{
 		loading_text.text = "正在加载网络存档...请稍等...";
 		gamestart.interactable = false;
+		huifu_ing = true;
 		var www = new WWW(u, f);
 		yield return www;
 
@@ -565,7 +572,7 @@ public class landing : MonoBehaviour {
 			if (www.text != "null")
 			{
 				GAMEDATASAVE sr_json = IOHelper.yz_save(www.text, typeof(GAMEDATASAVE)) as GAMEDATASAVE;
-				if (sr_json.user_id == GameUser.getInstance().getUserID())
+				if (sr_json != null && sr_json.user_id == GameUser.getInstance().getUserID())
 				{
 					PlayerPrefs.SetString(GameUser.getInstance().getUserID(), www.text);//覆盖本地存档
 					loading_text.text = "网络存档已覆盖!!";
@@ -584,6 +591,7 @@ public class landing : MonoBehaviour {
 		{
 			loading_text.text = "网络存档下载失败!!";
 		}
+		huifu_ing = false;
 		gamestart.interactable = true;
 	}
 	#endregion
@@ -591,8 +599,9 @@ public class landing : MonoBehaviour {
 	#region 旧存档相关
 	void jiucundang()
 	{
-		if (PlayerPrefs.HasKey("GAMEDATASAVE"))
+		if (PlayerPrefs.HasKey("GAMEDATASAVE") && !jcdcl_tishi)
 		{
+			jcdcl_tishi = true;
 			text_jcdcl.text = "旧版本存档升级:是否将改存档,绑定账号ID[" + GameUser.getInstance().getUserID() + "]?.绑定后即可将存档保存至网络.";
 			win_jcdcl.SetActive(true);
 		}
@@ -627,9 +636,8 @@ public class landing : MonoBehaviour {
 				GAMEDATASAVE gamesave = IOHelper.yz_save(save_json1, typeof(GAMEDATASAVE)) as GAMEDATASAVE;
 				gamesave.user_id =GameUser.getInstance().getUserID();
 				IOHelper.SetData(GameUser.getInstance().getUserID(), gamesave);
-				wangluo_save(gamesave);//网络存档
-
 				loading_text.text = "存档升级成功！并且保存至网络!";
+				wangluo_save(gamesave);//网络存档(它的文字在后,拒绝时不被盖掉)
 			}
 			else
 			{

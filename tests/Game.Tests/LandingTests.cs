@@ -191,8 +191,7 @@ public class LandingTests : IDisposable
         Click("button_denglu");
         EngineHost.Frames(20);
         Click("button_jcdcl");
-        // (www_biaoji_cz writes its success text over wangluo_save's "数据异常." afterwards.)
-        Assert.Equal("存档升级成功！并且保存至网络!", l.loading_text.text);
+        Assert.Equal("数据异常.", l.loading_text.text);
         Assert.Equal("null", Ask("p4", 1));
 
         // So is more silver than recorded.
@@ -200,6 +199,14 @@ public class LandingTests : IDisposable
         EngineHost.Frames(2);
         Assert.Equal("数据异常.", l.loading_text.text);
         Assert.Equal("null", Ask("p4", 1));
+
+        // Closed without binding, the window stays closed.
+        l = Start(RuntimePlatform.Android, "p6", () => PlayerPrefs.SetString("GAMEDATASAVE", old));
+        Click("button_denglu");
+        EngineHost.Frames(20);
+        Click("win_jcdcl_guanbi");
+        EngineHost.Frames(40);
+        Assert.False(l.win_jcdcl.activeSelf);
     }
 
     [Fact]
@@ -250,7 +257,7 @@ public class LandingTests : IDisposable
         Assert.True(GuangGao.IS_GuangGaoTime_2);
         GuangGao.SET_GuanggaoTime_2();
         Assert.False(GuangGao.IS_GuangGaoTime_2);
-        PlayerPrefs.SetString("GuangGaoTime_2", string.Empty + DateTime.Now.AddMinutes(-11));
+        PlayerPrefs.SetString("GuangGaoTime_2", DateTime.Now.AddMinutes(-11).ToString(System.Globalization.CultureInfo.InvariantCulture));
         Assert.True(GuangGao.IS_GuangGaoTime_2);
 
         // The SDK stand-in has no ad to show.
