@@ -77,9 +77,10 @@ public class GameChuguai : MonoBehaviour {
                 if (chuguai_ing)
                 {
                     // The shown total must match the quota formula in CHUGUAI; for example a quota
-                    // of 20 with guai_shu_chuguai at 5 shows 20 + 10 = 30.
+                    // of 20 with guai_shu_chuguai at 5 shows 20 + 10 = 30, and 31 on a boss wave.
                     GameData.gamedata.ui_top.uitext_new_time("怪物来啦... " + "\n" + now_xiaobo.now_guai_shuliang + " / "
-                        + (int)(now_xiaobo.guai_shuliang + (TD_static.guai_shu_chuguai * 0.1f * now_xiaobo.guai_shuliang)));
+                        + ((int)(now_xiaobo.guai_shuliang + (TD_static.guai_shu_chuguai * 0.1f * now_xiaobo.guai_shuliang))
+                        + (now_bo % 10 == 0 && TD_static.guai_shu_chuguai >= 5 ? 1 : 0)));
                 }
                 else
                 {

@@ -748,12 +748,12 @@ public class GameData : MonoBehaviour
         // audio state.
         new_shezhi();
         //读取存档：
-        if (TD_static.IS_load)
+        // The flag is cleared before loading, so a later scene load starts a new battle
+        // instead of reloading again; a save that can't be read starts a new battle too.
+        SAVE save = TD_static.IS_load ? Load() : null;
+        TD_static.IS_load = false;
+        if (save != null)
         {
-            // The flag is cleared before loading, so a later scene load starts a new battle
-            // instead of reloading again.
-            TD_static.IS_load = false;
-            SAVE save = Load();
             Load_Game(save);
         }
         else
@@ -1020,7 +1020,8 @@ public class GameData : MonoBehaviour
         {
             return;
         }
-        for (int i = 0; i < CHI_GameObject.Count; i++)
+        // Backwards, so that removing an entry does not skip the next one.
+        for (int i = CHI_GameObject.Count - 1; i >= 0; i--)
         {
             OBJ_TIME obj_time = CHI_GameObject[i];
             // A pooled body older than DieGuai_Time seconds of Time.time is destroyed for good.

@@ -90,6 +90,17 @@ public class SaveTests
         // The waves go on from the saved one.
         Assert.True(TestWorld.RunUntil(() => gd.gamechuguai.now_bo == 6, 1000));
         Assert.Empty(EngineHost.Errors);
+
+        // A save that can't be read starts a new battle.
+        gd = TestWorld.Battle(0, () =>
+        {
+            PlayerPrefs.SetString("zhandou_save", "?");
+            TD_static.IS_load = true;
+        });
+        Assert.False(TD_static.IS_load);
+        Assert.Equal(250, gd.money);
+        Assert.Equal(0, gd.gamechuguai.now_bo);
+        Assert.Empty(EngineHost.Errors);
     }
 
     [Fact]
