@@ -242,7 +242,13 @@ public class GameCtrl : MonoBehaviour
 		}
 		if (Input.touchCount > 1 && !TD_static.IsUi())
 		{
-			if (Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(1).phase == TouchPhase.Moved)
+			// A new pinch compares with where its own fingers went down, not with the last gesture.
+			if (Input.GetTouch(0).phase == TouchPhase.Began || Input.GetTouch(1).phase == TouchPhase.Began)
+			{
+				oldPosition1 = Input.GetTouch(0).position;
+				oldPosition2 = Input.GetTouch(1).position;
+			}
+			else if (Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(1).phase == TouchPhase.Moved)
 			{
 				//两只手指
 				Vector2 tempPosition1 = Input.GetTouch(0).position;//得到第0只手指的第1次的坐标

@@ -102,22 +102,15 @@ public static class Program
         Input.SetTouches();
     }
 
-    // Where the two fingers of the last pinch were apart (on the x axis from 0), in the battle they touched.
-    static float pinch_juli;
-    static GameCtrl pinch_ctrl;
-
     /// <summary>
-    /// Two fingers, their distance grown by d (shrunk when d is negative), for one frame, then lifted.
+    /// Two fingers put down 100 apart for one frame, then their distance grown by d (shrunk when d is
+    /// negative) for one frame, then lifted.
     /// </summary>
     public static void Pinch(float d)
     {
-        if (pinch_ctrl != GameData.gamedata.gamectrl)
-        {
-            pinch_ctrl = GameData.gamedata.gamectrl;
-            pinch_juli = 0;
-        }
-        pinch_juli = Math.Max(0, pinch_juli + d);
-        Input.SetTouches(new Touch(TouchPhase.Moved, Vector2.zero, Vector2.zero), new Touch(TouchPhase.Moved, new Vector2(pinch_juli, 0), new Vector2(d, 0)));
+        Input.SetTouches(new Touch(TouchPhase.Began, Vector2.zero, Vector2.zero), new Touch(TouchPhase.Began, new Vector2(100, 0), Vector2.zero));
+        EngineHost.Frame();
+        Input.SetTouches(new Touch(TouchPhase.Moved, Vector2.zero, Vector2.zero), new Touch(TouchPhase.Moved, new Vector2(Math.Max(0, 100 + d), 0), new Vector2(d, 0)));
         EngineHost.Frame();
         Input.SetTouches();
     }
