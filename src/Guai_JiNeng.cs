@@ -432,6 +432,8 @@ public class Guai_JiNeng
         for(int i=0;i<col.Length;i++)
         {
             GuaiData guaida = CHI.Get_CHI.GetChi_Guaidata(col[i].gameObject);
+            // A monster that died this frame is no longer looked up.
+            if (guaida == null) continue;
             // Monsters titled 老板 heal a fixed 3% whatever the coefficient.
             float bili = xishu;
             if(guaida.chenghao=="老板")

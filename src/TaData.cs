@@ -2373,6 +2373,8 @@ public class TaData : MonoBehaviour
                 // skill check to each one.
                 for (int ii = 0; ii < leida.leida.Count; ii++)
                 {
+                    // A monster destroyed since the radar's last prune is passed over.
+                    if (leida.leida [ii] == null) continue;
                     GuaiData guai = CHI.Get_CHI.GetChi_Guaidata (leida.leida [ii].gameObject);
                     GameData.gamedata.JINENG.jiance_jineng (this, guai,null);
                     guai.guaigo.xuanyun_time = 3;
@@ -3004,6 +3006,8 @@ public class TaData : MonoBehaviour
                         if (CCC [j_].gameObject.activeInHierarchy)
                         {
                             GuaiData guai = CHI.Get_CHI.GetChi_Guaidata (CCC [j_].gameObject);
+                            // A monster that died this frame is no longer looked up.
+                            if (guai == null) continue;
                             int ff1 = guai.mokang_;
                             int ff2 = guai.hujia_;
                             // The enemy's armour and magic resistance are swapped before the magic

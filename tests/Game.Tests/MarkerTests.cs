@@ -245,4 +245,24 @@ public class MarkerTests
         Assert.Equal(4, CHI.Get_CHI.CHI_MapGuaidata.Count);
         Assert.Empty(EngineHost.Errors);
     }
+
+    // Mend Guai_JiNeng.shengminhuifu: of two healers killed in one frame, the second's heal passes over the first.
+    [Fact]
+    public void Dying_healers_heal_their_neighbours_also_when_both_die_in_one_frame()
+    {
+        GameData gd = TestWorld.Battle();
+        TaData ta = gd.Ta[Scene1.TaQiang].GetComponent<TaData>();
+        GuaiData a = Spawn(new Vector3(30, 0, 0), Guai_JiNeng_enum.生命恢复);
+        GuaiData b = Spawn(new Vector3(32, 0, 0), Guai_JiNeng_enum.生命恢复);
+        GuaiData c = Spawn(new Vector3(34, 0, 0));
+        c.Hp_now = 100;
+
+        a.zhenshi_shanghai(5000, ta);
+        b.zhenshi_shanghai(5000, ta);
+        EngineHost.Frame();
+        Assert.True(a == null && b == null);
+        // Each death heals 15% of the maximum.
+        Assert.Equal(100 + 150 + 150, c.Hp_now);
+        Assert.Empty(EngineHost.Errors);
+    }
 }
