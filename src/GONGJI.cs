@@ -821,7 +821,8 @@ public class GONGJI : MonoBehaviour
             }
         }
 
-        zidan.shan();
+        // A spray's particles (Penshe) hit with no bullet.
+        if (zidan != null) zidan.shan();
     }
 
     /// <summary>

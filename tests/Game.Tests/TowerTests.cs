@@ -208,11 +208,12 @@ public class TowerTests
         EngineHost.Frame();
         Assert.Equal(10000, guai.Hp_now);
 
-        // A monster hit runs the tower's effect on it (its attack, armour rule, +1), credited to this tower.
-        // (Every GONGJI effect ends with shan() on the bullet, which Penshe passes as null: that error is logged.)
+        // A monster hit runs the tower's effect on it (its attack, armour rule, +1), credited to this tower,
+        // with no bullet to end.
         spray.SendMessage("OnParticleCollision", guai.gameObject);
         EngineHost.Frame();
         Assert.Equal(10000 - 9, guai.Hp_now);
         Assert.Equal(1 + 8, ta.exp);
+        Assert.Empty(EngineHost.Errors);
     }
 }
