@@ -1344,9 +1344,10 @@ public class GameData : MonoBehaviour
             // saved again later.
             GuaiData gg = CHI.Get_CHI.Instantiate_GuaiData(Guai[save.guai[i].moxing], position, rotation);
             gg.transform.localScale = scale;
-            CHI.Get_CHI.ADD_Guaidata(gg);
             gg.moxing = save.guai[i].moxing;
             gg.chenghao = save.guai[i].chenghao;
+            // Registered after its title, as new_guai_shezhi does, so a boss is named a boss again.
+            CHI.Get_CHI.ADD_Guaidata(gg);
 
             gg.Hp_max = save.guai[i].Hp_max;
             gg.Hp_now = save.guai[i].Hp_now;

@@ -36,7 +36,7 @@ public class SaveTests
     static List<string> Monsters()
     {
         return CHI.Get_CHI.CHI_MapGuaidata.Values
-            .Select(g => g.Hp_now + "/" + g.Hp_max + " " + g.guai_jineng.get_guai_jineng + " " + g.hujia_leixing + " " + g.hujia_)
+            .Select(g => g.name.Split('|')[0] + " " + g.Hp_now + "/" + g.Hp_max + " " + g.guai_jineng.get_guai_jineng + " " + g.hujia_leixing + " " + g.hujia_)
             .OrderBy(s => s).ToList();
     }
 
@@ -59,12 +59,17 @@ public class SaveTests
         // The car drives off with its tower.
         gd.yidong_jianzhu[0].yinqin.now_go = new Vector3(50, 0, 30);
         gd.gamechuguai.now_bo = 4;
+        // A boss out of the towers' reach lives on into the save.
+        GuaiData boss = gd.chu_GameObject(gd.Guai[0], new Vector3(90, 0, 50), new Quaternion()).GetComponent<GuaiData>();
+        gd.nowGuai += 1;
+        boss.new_guai_shezhi(100000, ShuXing.火, 0, 0, 0, 1, 8, "老板", Vector3.one, 0, Guai_JiNeng_enum.无);
         TestWorld.Click("Button_start");
         Assert.True(TestWorld.RunUntil(() => PlayerPrefs.HasKey("zhandou_save")));
         Assert.Equal(5, gd.gamechuguai.now_bo);
         int money = gd.money;
         List<string> towers = Towers(), monsters = Monsters();
         Assert.Contains(monsters, m => !m.Contains(" 无 "));
+        Assert.Contains(monsters, m => m.StartsWith("BOSS "));
         Vector3 car = gd.yidong_jianzhu[0].transform.position;
         Assert.Empty(EngineHost.Errors);
 
