@@ -130,14 +130,9 @@ public partial class JiNeng
         tadata.JIACHENG_DNACANG_HUANDAN_sudu = tadata.DNACANG_HUANDAN_sudu * jc;
     }
 
-    /// <summary>
-    /// This uses a null check instead of "!= this", so a second skill cannot replace the first
-    /// holder. A later call from another instance then writes into its own jineng_int, which may
-    /// never have been allocated.
-    /// </summary>
     void jineng_jingxian(int SD)
     {
-        if (tadata.jingxian == null)
+        if (tadata.jingxian != this)
         {
             tadata.jingxian = this;
             jineng_int = new int[1];
@@ -155,7 +150,7 @@ public partial class JiNeng
         {
             S = (int)(S * game_xkj.dian_lengque_x);
         }
-        if (tadata.zaoleipi == null)
+        if (tadata.zaoleipi != this)
         {
             tadata.zaoleipi = this;
             jineng_float = new float[3];
@@ -171,7 +166,7 @@ public partial class JiNeng
         {
             S = (int)(S * game_xkj.dian_lengque_x);
         }
-        if (tadata.dianliao == null)
+        if (tadata.dianliao != this)
         {
             tadata.dianliao = this;
             jineng_float = new float[3];
@@ -186,7 +181,7 @@ public partial class JiNeng
     /// </summary>
     void jineng_dianji(int T, int DL)
     {
-        if (tadata.dianji == null)
+        if (tadata.dianji != this)
         {
             tadata.dianji = this;
             jineng_int = new int[1];

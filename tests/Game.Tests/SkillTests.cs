@@ -398,6 +398,23 @@ public class SkillTests
         Assert.Empty(EngineHost.Errors);
     }
 
+    // Mend JiNeng.2.cs: a second tier of a slot skill on one tower (an evolved tower keeps the old one's
+    // skills) claims the slot as the file's other skills do, instead of throwing.
+    [Fact]
+    public void A_second_tier_of_a_slot_skill_on_one_tower_takes_the_slot()
+    {
+        TestWorld.Battle();
+        TaData ta = Build(0);
+        foreach (jineng jn in new[] { jineng.警衔1, jineng.警衔2, jineng.遭雷劈1, jineng.遭雷劈2, jineng.电疗1, jineng.电疗2, jineng.电击1, jineng.电击2 })
+            Skill(ta, jn);
+        Assert.Equal(jineng.警衔2, ta.jingxian.get_jineng);
+        Assert.Equal(jineng.遭雷劈2, ta.zaoleipi.get_jineng);
+        Assert.Equal(18f, ta.zaoleipi_S);
+        Assert.Equal(jineng.电疗2, ta.dianliao.get_jineng);
+        Assert.Equal(jineng.电击2, ta.dianji.get_jineng);
+        Assert.Equal(3, ta.dianji_DL);
+    }
+
     // Mend JiNeng.2.cs:544: the wound's skill ratio lands in the slot TaData reads it from.
     [Fact]
     public void The_wound_skill_keeps_its_attack_and_skill_ratios_apart()
