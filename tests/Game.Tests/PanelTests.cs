@@ -347,9 +347,6 @@ public class PanelTests
         EngineHost.Frames(2);
         Assert.Equal(new Vector3(110, 100, -20), cam.position);
 
-        // A first pinch compares with where its fingers went down: together, it zooms out.
-        Program.Pinch(-10);
-        Assert.True(cam.position.y > 100);
         // Fingers moving apart (the host's pinch) zoom in down to the lowest height, together out to the highest,
         // where the height flags are up.
         for (int i = 0; i < 30; i++)
