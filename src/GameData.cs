@@ -1346,7 +1346,7 @@ public class GameData : MonoBehaviour
             gg.transform.localScale = scale;
             gg.moxing = save.guai[i].moxing;
             gg.chenghao = save.guai[i].chenghao;
-            // Registered after its title, as new_guai_shezhi does, so a boss is named a boss again.
+            // Registered after its title, as new_guai_shezhi does, so a resumed boss is named a boss.
             CHI.Get_CHI.ADD_Guaidata(gg);
 
             gg.Hp_max = save.guai[i].Hp_max;

@@ -3,8 +3,7 @@ using UnityEngine;
 using UnityEngine.AI;
 
 /// <summary>
-/// Pairs a damage amount and its kind with the tower and enemy involved. Only the constructor is
-/// shown using it.
+/// Pairs a damage amount and its kind with the tower and enemy involved. Nothing creates it.
 /// </summary>
 class Guai_SH
 {

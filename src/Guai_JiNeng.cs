@@ -432,7 +432,7 @@ public class Guai_JiNeng
         for(int i=0;i<col.Length;i++)
         {
             GuaiData guaida = CHI.Get_CHI.GetChi_Guaidata(col[i].gameObject);
-            // A monster that died this frame is no longer looked up.
+            // A monster that died this frame is out of the pool: skip it.
             if (guaida == null) continue;
             // Monsters titled 老板 heal a fixed 3% whatever the coefficient.
             float bili = xishu;

@@ -3006,7 +3006,7 @@ public class TaData : MonoBehaviour
                         if (CCC [j_].gameObject.activeInHierarchy)
                         {
                             GuaiData guai = CHI.Get_CHI.GetChi_Guaidata (CCC [j_].gameObject);
-                            // A monster that died this frame is no longer looked up.
+                            // A monster that died this frame is out of the pool: skip it.
                             if (guai == null) continue;
                             int ff1 = guai.mokang_;
                             int ff2 = guai.hujia_;

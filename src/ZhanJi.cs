@@ -8,7 +8,7 @@ using UnityEngine;
 public abstract class ZhanJi : MonoBehaviour
 {
     /// <summary>
-    /// Multiplier the tower applies (for ChengZhang the experience-rate base).
+    /// Multiplier the tower applies (for ChengZhang the bonus added to the experience rate).
     /// </summary>
     public float jiacheng;
     /// <summary>

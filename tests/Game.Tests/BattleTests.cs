@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 3: a battle started as the host starts it - waves, monsters on the path, missions and defeat.
+// A battle started as the host starts it - waves, monsters on the path, missions and defeat.
 public class BattleTests
 {
     static GuaiData[] Live()

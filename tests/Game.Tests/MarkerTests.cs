@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 7: the special path markers (Guai_GO) and the monster abilities (Guai_JiNeng) on the host's map.
+// The special path markers (Guai_GO) and the monster abilities (Guai_JiNeng) on the host's map.
 public class MarkerTests
 {
     static Vector3 At(string name)
@@ -246,7 +246,7 @@ public class MarkerTests
         Assert.Empty(EngineHost.Errors);
     }
 
-    // Mend Guai_JiNeng.shengminhuifu: of two healers killed in one frame, the second's heal passes over the first.
+    // Of two healers killed in one frame, the second's heal passes over the first.
     [Fact]
     public void Dying_healers_heal_their_neighbours_also_when_both_die_in_one_frame()
     {

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 6: the upgrade panel and its buttons, sell and evolve, the enemy panel and tip box, the
+// The upgrade panel and its buttons, sell and evolve, the enemy panel and tip box, the
 // battle abilities, the exchange, power, and the camera - in the host's battle scene.
 public class PanelTests
 {

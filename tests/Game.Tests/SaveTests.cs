@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 8: the battle save (every fifth wave) and its resume; the account save, its perks and research.
+// The battle save (every fifth wave) and its resume; the account save, its perks and research.
 public class SaveTests
 {
     // The account save as the menus left it in PlayerPrefs (under TD_static.gameid).

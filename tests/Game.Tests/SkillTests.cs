@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Issue 5: tower skills (JiNeng) in the host's battle - stat, on-hit, aura and active skills, and
+// Tower skills (JiNeng) in the host's battle - stat, on-hit, aura and active skills, and
 // every skill of the enum on a fighting tower.
 public class SkillTests
 {
@@ -345,7 +345,7 @@ public class SkillTests
         Assert.Empty(EngineHost.Errors);
     }
 
-    // Mends GONGJI.cs xiaoguo_4/6/7/10_b and LeiDa.HP_zueiduo: a monster killed this frame (out of the
+    // In GONGJI's explosions, splash and bounce and in LeiDa.HP_zueiduo, a monster killed this frame (out of the
     // registry, not yet destroyed) or destroyed since the radar's last prune is passed over.
     [Fact]
     public void Area_hits_bounces_and_the_radar_pass_over_a_monster_that_died_this_frame()
@@ -398,8 +398,8 @@ public class SkillTests
         Assert.Empty(EngineHost.Errors);
     }
 
-    // Mend JiNeng.2.cs: a second tier of a slot skill on one tower (an evolved tower keeps the old one's
-    // skills) claims the slot as the file's other skills do, instead of throwing.
+    // A second tier of a slot skill on one tower (an evolved tower keeps the old one's skills) claims the
+    // slot as the file's other skills do.
     [Fact]
     public void A_second_tier_of_a_slot_skill_on_one_tower_takes_the_slot()
     {
@@ -415,7 +415,7 @@ public class SkillTests
         Assert.Equal(3, ta.dianji_DL);
     }
 
-    // Mend JiNeng.2.cs:544: the wound's skill ratio lands in the slot TaData reads it from.
+    // The wound's skill ratio lands in the slot TaData reads it from.
     [Fact]
     public void The_wound_skill_keeps_its_attack_and_skill_ratios_apart()
     {
@@ -428,7 +428,7 @@ public class SkillTests
         Assert.Equal(0.25f, ta.texiao_shang_Z);
     }
 
-    // Mend GONGJI.cs:312: the wind element rolls on a tower that has it and no fire element.
+    // The wind element rolls on a tower that has it and no fire element.
     [Fact]
     public void The_wind_element_is_summoned_by_a_tower_without_the_fire_element()
     {

@@ -2,7 +2,7 @@ using static TestWorld;
 using UnityEngine;
 using Xunit;
 
-// Issue 4: towers built on a tapped plot, their bullets, the damage rule, kills and levels - in the host's battle scene.
+// Towers built on a tapped plot, their bullets, the damage rule, kills and levels - in the host's battle scene.
 public class TowerTests
 {
     [Fact]
