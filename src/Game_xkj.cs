@@ -62,8 +62,7 @@ public class Game_xkj
     /// The float type matters to callers. Some upgrades expose a float value and others an int, so
     /// arithmetic that combines them must respect each property's declared type.
     /// </summary>
-    public float 
-    	 laobing_x
+    public float laobing_x
     {
         get { return laobing_x_; }
         // The setter overwrites the value for this instance only. Nothing here restores the
@@ -105,8 +104,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 duochong_x
+    public int duochong_x
     {
         get { return duochong_x_; }
         set { duochong_x_ = value; }
@@ -142,8 +140,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 qixi_x
+    public int qixi_x
     {
         get { return qixi_x_; }
         set { qixi_x_ = value; }
@@ -179,8 +176,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 shangkou_x
+    public int shangkou_x
     {
         get { return shangkou_x_; }
         set { shangkou_x_ = value; }
@@ -222,8 +218,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 baojilv1_x
+    public int baojilv1_x
     {
         get { return baojilv1_x_; }
         set { baojilv1_x_ = value; }
@@ -258,8 +253,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 baojilv2_x
+    public int baojilv2_x
     {
         get { return baojilv2_x_; }
         set { baojilv2_x_ = value; }
@@ -299,8 +293,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 baojish1_x
+    public float baojish1_x
     {
         get { return baojish1_x_; }
         set { baojish1_x_ = value; }
@@ -335,8 +328,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 baojish2_x
+    public float baojish2_x
     {
         get { return baojish2_x_; }
         set { baojish2_x_ = value; }
@@ -371,8 +363,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 baojish3_x
+    public float baojish3_x
     {
         get { return baojish3_x_; }
         set { baojish3_x_ = value; }
@@ -408,8 +399,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 damudan_x
+    public int damudan_x
     {
         get { return damudan_x_; }
         set { damudan_x_ = value; }
@@ -445,8 +435,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 sueijia_x
+    public int sueijia_x
     {
         get { return sueijia_x_; }
         set { sueijia_x_ = value; }
@@ -482,8 +471,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 jingxian_x
+    public int jingxian_x
     {
         get { return jingxian_x_; }
         set { jingxian_x_ = value; }
@@ -527,8 +515,7 @@ public class Game_xkj
     /// <summary>
     /// The int value of the pair. Changing it leaves zhuanquan_x_S untouched.
     /// </summary>
-    public int 
-    	 zhuanquan_x_L
+    public int zhuanquan_x_L
     {
         get { return zhuanquan_x_L_; }
         set { zhuanquan_x_L_ = value; }
@@ -536,8 +523,7 @@ public class Game_xkj
     /// <summary>
     /// The float value of the pair. It is gated by the same single zhuanquan flag.
     /// </summary>
-    public float 
-    	 zhuanquan_x_S
+    public float zhuanquan_x_S
     {
         get { return zhuanquan_x_S_; }
         set { zhuanquan_x_S_ = value; }
@@ -576,8 +562,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 guafeng1_x
+    public float guafeng1_x
     {
         get { return guafeng1_x_; }
         set { guafeng1_x_ = value; }
@@ -612,8 +597,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 guafeng2_x
+    public float guafeng2_x
     {
         get { return guafeng2_x_; }
         set { guafeng2_x_ = value; }
@@ -653,8 +637,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 hanbing1_x
+    public float hanbing1_x
     {
         get { return hanbing1_x_; }
         set { hanbing1_x_ = value; }
@@ -689,8 +672,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 hanbing2_x
+    public float hanbing2_x
     {
         get { return hanbing2_x_; }
         set { hanbing2_x_ = value; }
@@ -725,8 +707,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 hanbing3_x
+    public float hanbing3_x
     {
         get { return hanbing3_x_; }
         set { hanbing3_x_ = value; }
@@ -762,8 +743,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 penshe_x
+    public int penshe_x
     {
         get { return penshe_x_; }
         set { penshe_x_ = value; }
@@ -803,8 +783,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 du_x
+    public float du_x
     {
         get { return du_x_; }
         set { du_x_ = value; }
@@ -843,8 +822,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 baozha_x
+    public int baozha_x
     {
         get { return baozha_x_; }
         set { baozha_x_ = value; }
@@ -882,8 +860,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 huogong1_x
+    public float huogong1_x
     {
         get { return huogong1_x_; }
         set { huogong1_x_ = value; }
@@ -918,8 +895,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 huogong2_x
+    public float huogong2_x
     {
         get { return huogong2_x_; }
         set { huogong2_x_ = value; }
@@ -959,8 +935,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 dadi1_x
+    public float dadi1_x
     {
         get { return dadi1_x_; }
         set { dadi1_x_ = value; }
@@ -999,8 +974,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 dadifennu_x
+    public int dadifennu_x
     {
         get { return dadifennu_x_; }
         set { dadifennu_x_ = value; }
@@ -1036,8 +1010,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 dongjie_x
+    public float dongjie_x
     {
         get { return dongjie_x_; }
         set { dongjie_x_ = value; }
@@ -1073,8 +1046,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 xianji_x
+    public float xianji_x
     {
         get { return xianji_x_; }
         set { xianji_x_ = value; }
@@ -1110,38 +1082,37 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 silie_x
+    public float silie_x
     {
         get { return silie_x_; }
         set { silie_x_ = value; }
     }
 
 	//获取
-	int huoqu1_;
+	int huoqu_;
     /// <summary>
-    /// The cache field is named huoqu1_ while the flag and value are named huoqu. The key uses the
-    /// prefix "技能强化", not "强化技能", so the prefix must be kept as written for this entry.
+    /// The key uses the prefix "技能强化", not "强化技能", so the prefix must be kept as written for this
+    /// entry.
     /// </summary>
     int huoqu_x_ = 1;
     public bool huoqu
     {
         get
         {
-            if (huoqu1_ == 0)
+            if (huoqu_ == 0)
             {
                 if (TD_static.static_GAMEDATASAVE.chaxun_xkj("技能强化[获取]"))
                 {
-                    huoqu1_ = 1;
+                    huoqu_ = 1;
                     return true;
                 }
                 else
                 {
-                    huoqu1_ = 2;
+                    huoqu_ = 2;
                     return false;
                 }
             }
-            else if (huoqu1_ == 1)
+            else if (huoqu_ == 1)
             {
                 return true;
             }
@@ -1151,8 +1122,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 huoqu_x
+    public int huoqu_x
     {
         get { return huoqu_x_; }
         set { huoqu_x_ = value; }
@@ -1193,8 +1163,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 lixi_x
+    public int lixi_x
     {
         get { return lixi_x_; }
         set { lixi_x_ = value; }
@@ -1235,8 +1204,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 gh_gongji_x
+    public float gh_gongji_x
     {
         get { return gh_gongji_x_; }
         set { gh_gongji_x_ = value; }
@@ -1271,8 +1239,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 gh_gongsu_x
+    public float gh_gongsu_x
     {
         get { return gh_gongsu_x_; }
         set { gh_gongsu_x_ = value; }
@@ -1307,8 +1274,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 gh_fanwei_x
+    public float gh_fanwei_x
     {
         get { return gh_fanwei_x_; }
         set { gh_fanwei_x_ = value; }
@@ -1343,8 +1309,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 gh_zhihui_x
+    public float gh_zhihui_x
     {
         get { return gh_zhihui_x_; }
         set { gh_zhihui_x_ = value; }
@@ -1382,8 +1347,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 gh_chongneng_x
+    public float gh_chongneng_x
     {
         get { return gh_chongneng_x_; }
         set { gh_chongneng_x_ = value; }
@@ -1422,8 +1386,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 gh_suoyou_x
+    public float gh_suoyou_x
     {
         get { return gh_suoyou_x_; }
         set { gh_suoyou_x_ = value; }
@@ -1463,8 +1426,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 zs_ruodian_x
+    public float zs_ruodian_x
     {
         get { return zs_ruodian_x_; }
         set { zs_ruodian_x_ = value; }
@@ -1499,8 +1461,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 zs_xuruo_x
+    public float zs_xuruo_x
     {
         get { return zs_xuruo_x_; }
         set { zs_xuruo_x_ = value; }
@@ -1535,8 +1496,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 zs_xingfen_x
+    public float zs_xingfen_x
     {
         get { return zs_xingfen_x_; }
         set { zs_xingfen_x_ = value; }
@@ -1575,8 +1535,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 zs_fushi_x
+    public int zs_fushi_x
     {
         get { return zs_fushi_x_; }
         set { zs_fushi_x_ = value; }
@@ -1611,8 +1570,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 zs_fushe_x
+    public int zs_fushe_x
     {
         get { return zs_fushe_x_; }
         set { zs_fushe_x_ = value; }
@@ -1685,8 +1643,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 qh_gongji1_x
+    public float qh_gongji1_x
     {
         get { return qh_gongji1_x_; }
         set { qh_gongji1_x_ = value; }
@@ -1721,8 +1678,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 qh_gongji2_x
+    public float qh_gongji2_x
     {
         get { return qh_gongji2_x_; }
         set { qh_gongji2_x_ = value; }
@@ -1757,8 +1713,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 qh_gongsu1_x
+    public float qh_gongsu1_x
     {
         get { return qh_gongsu1_x_; }
         set { qh_gongsu1_x_ = value; }
@@ -1793,8 +1748,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 qh_fanwei1_x
+    public float qh_fanwei1_x
     {
         get { return qh_fanwei1_x_; }
         set { qh_fanwei1_x_ = value; }
@@ -1829,8 +1783,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 qh_zhihui1_x
+    public float qh_zhihui1_x
     {
         get { return qh_zhihui1_x_; }
         set { qh_zhihui1_x_ = value; }
@@ -1865,8 +1818,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 qh_zhihui2_x
+    public float qh_zhihui2_x
     {
         get { return qh_zhihui2_x_; }
         set { qh_zhihui2_x_ = value; }
@@ -1903,8 +1855,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 qh_chongneng1_x
+    public float qh_chongneng1_x
     {
         get { return qh_chongneng1_x_; }
         set { qh_chongneng1_x_ = value; }
@@ -1948,8 +1899,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 dian_lengque_x
+    public float dian_lengque_x
     {
         get { return dian_lengque_x_; }
         set { dian_lengque_x_ = value; }
@@ -1986,8 +1936,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 dian_jineng_x
+    public float dian_jineng_x
     {
         get { return dian_jineng_x_; }
         set { dian_jineng_x_ = value; }
@@ -2022,8 +1971,7 @@ public class Game_xkj
             }
         }
     }
-    public float 
-    	 fadian_x
+    public float fadian_x
     {
         get { return fadian_x_; }
         set { fadian_x_ = value; }
@@ -2061,8 +2009,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 dianchi_x
+    public int dianchi_x
     {
         get { return dianchi_x_; }
         set { dianchi_x_ = value; }
@@ -2104,8 +2051,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 shuxing_di_x
+    public int shuxing_di_x
     {
         get { return shuxing_di_x_; }
         set { shuxing_di_x_ = value; }
@@ -2140,8 +2086,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 shuxing_shui_x
+    public int shuxing_shui_x
     {
         get { return shuxing_shui_x_; }
         set { shuxing_shui_x_ = value; }
@@ -2176,8 +2121,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 shuxing_huo_x
+    public int shuxing_huo_x
     {
         get { return shuxing_huo_x_; }
         set { shuxing_huo_x_ = value; }
@@ -2212,8 +2156,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 shuxing_feng_x
+    public int shuxing_feng_x
     {
         get { return shuxing_feng_x_; }
         set { shuxing_feng_x_ = value; }
@@ -2248,8 +2191,7 @@ public class Game_xkj
             }
         }
     }
-    public int 
-    	 shuxing_zhenduei_x
+    public int shuxing_zhenduei_x
     {
         get { return shuxing_zhenduei_x_; }
         set { shuxing_zhenduei_x_ = value; }
@@ -2288,10 +2230,6 @@ public class Game_xkj
             }
         }
     }
-    /// <summary>
-    /// This is the only cache field declared private explicitly. The others are private by default,
-    /// so the behaviour is the same.
-    /// </summary>
     private int xj_shouji_;
     public bool xj_shouji
     {
