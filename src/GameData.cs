@@ -1545,7 +1545,7 @@ public class GameData : MonoBehaviour
                     }
                     if (TD_static.static_GAMEDATASAVE.chaxun_xkj("弓-快速射击"))
                     {
-                        ta.x_gs = ta.jichu_sudui2 * 0.1f;
+                        ta.x_gs = ta.jichu_sudu2 * 0.1f;
                     }
                     break;
                 }
@@ -1561,7 +1561,7 @@ public class GameData : MonoBehaviour
                     }
                     if (TD_static.static_GAMEDATASAVE.chaxun_xkj("近战-基础攻速"))
                     {
-                        ta.x_gs = ta.jichu_sudui2 * 0.1f;
+                        ta.x_gs = ta.jichu_sudu2 * 0.1f;
                     }
                     if (TD_static.static_GAMEDATASAVE.chaxun_xkj("近战-基础体力"))
                     {

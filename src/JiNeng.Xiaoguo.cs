@@ -582,7 +582,7 @@ public partial class JiNeng
         {
             xishu += game_xkj.qh_gongsu1_x;
         }
-        tadata.JIACHENG_sudu += tadata.jichu_sudui2 * xishu;
+        tadata.JIACHENG_sudu += tadata.jichu_sudu2 * xishu;
     }
 
     void jineng_xiaoguo_duochongjian(int xishu)
@@ -766,9 +766,9 @@ public partial class JiNeng
             if (inums[i].tag == "Ta")
             {
                 TaData ta = inums[i];
-                if (ta.jichu_sudui2 * xishu >= ta.Guanghuan_sudu)
+                if (ta.jichu_sudu2 * xishu >= ta.Guanghuan_sudu)
                 {
-                    ta.Guanghuan_sudu = ta.jichu_sudui2 * xishu;
+                    ta.Guanghuan_sudu = ta.jichu_sudu2 * xishu;
                     ta.Guanghuan_sudu_time = 10 * UI_BIANSU.SU;
                 }
             }

@@ -81,7 +81,7 @@ public class TaData : MonoBehaviour
     /// The setter stores the encoded value. The getter decodes it and adds x_gs, so the bonus is
     /// applied on every read rather than baked in.
     /// </summary>
-    public float jichu_sudui2
+    public float jichu_sudu2
     {
         get
         {
@@ -900,7 +900,7 @@ public class TaData : MonoBehaviour
         shuxing = sx;
         yuansu_gj_xs = gj;
         JICHU_sudu = gs;
-        jichu_sudui2 = JICHU_sudu;
+        jichu_sudu2 = JICHU_sudu;
         JICHU_fanwei = fw;
         jichu_fanwei2 = JICHU_fanwei;
         yuansu_time = time;
@@ -2058,7 +2058,7 @@ public class TaData : MonoBehaviour
         // Registering in the shared tower pool must be matched by the Remove call in OnDestroy.
         CHI.Get_CHI.CHI_Tadata.Add (this);
         jichu_gongji2 = JICHU_gongJi;
-        jichu_sudui2 = JICHU_sudu;
+        jichu_sudu2 = JICHU_sudu;
         jichu_fanwei2 = JICHU_fanwei;
         jichu_jineng2 = JICHU_jineng;
         GameData.gamedata.xkeji_ta (this);
@@ -2067,9 +2067,9 @@ public class TaData : MonoBehaviour
         // being false for those towers.
         if (!not_cdtiao)
         {
-            GameObject ddd = GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [34], paotai.position + new Vector3 (0, 15, 0), new Quaternion (0, 0, 0, 0));
-            cdtiao = ddd.GetComponent<Ta_CDtiao> ();
-            ddd.transform.SetParent (tran);
+            GameObject cdtiao_obj = GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [34], paotai.position + new Vector3 (0, 15, 0), new Quaternion (0, 0, 0, 0));
+            cdtiao = cdtiao_obj.GetComponent<Ta_CDtiao> ();
+            cdtiao_obj.transform.SetParent (tran);
             cdtiao.tadata = this;
         }
         if (ta_fl == TA_FL.辅助)
@@ -2082,9 +2082,9 @@ public class TaData : MonoBehaviour
         {
             if (TD_static.Keji ("电-特殊强化")>0)
             {
-                JiNeng dd = new JiNeng ();
-                dd.set_jineng (jineng.触电, this);
-                beidong.Add (dd);
+                JiNeng jn = new JiNeng ();
+                jn.set_jineng (jineng.触电, this);
+                beidong.Add (jn);
             }
         }
         // NEW resets all bonuses and reapplies every skill. JingYan(1) then adds a first point of
@@ -2105,7 +2105,8 @@ public class TaData : MonoBehaviour
     /// </summary>
     void jianluota ()
     {
-        if (FPS.fps_open () || GameData.gamedata.gamectrl.IS_camera_y_230)        {
+        if (FPS.fps_open () || GameData.gamedata.gamectrl.IS_camera_y_230)
+        {
             if (ta_fl != TA_FL.元素 && ta_fl != TA_FL.辅助 && ta_fl != TA_FL.战术)
             {
                 if (!not_cdtiao)
@@ -2251,7 +2252,7 @@ public class TaData : MonoBehaviour
             {
                 if (Kaihuo_texiao == TeXiao.无)
                 {
-                    GameObject shu = GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [0], paokou.position, paokou.rotation);
+                    GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [0], paokou.position, paokou.rotation);
                 }
             }
             // While the 灵魂收割 buff is active, shots use no ammo.
@@ -2320,26 +2321,26 @@ public class TaData : MonoBehaviour
                         GameObject tx = GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [22], now_mubiao.transform.position, new Quaternion (0, 0, 0, 0));
                         tx.GetComponent<texiao_jineng> ().NEW (this);
                         GameData.gamedata.gamesource.playsource (15, 0.5f, 3.5f);
-                        float sss = 0;
-                        float ggg = 0;
+                        float daxiao = 0;
+                        float gaodu = 0;
                         // Only the ranges 5, 10 and 15 have a size. Any other value leaves both
                         // sizes at 0.
                         if (texiao_longjuanfeng.fanwei == 5)
                         {
-                            sss = 2.5f;
-                            ggg = 5;
+                            daxiao = 2.5f;
+                            gaodu = 5;
                         }
                         else if (texiao_longjuanfeng.fanwei == 10)
                         {
-                            sss = 5;
-                            ggg = 10;
+                            daxiao = 5;
+                            gaodu = 10;
                         }
                         else if (texiao_longjuanfeng.fanwei == 15)
                         {
-                            sss = 7.5f;
-                            ggg = 15;
+                            daxiao = 7.5f;
+                            gaodu = 15;
                         }
-                        tx.GetComponent<texiao_daxiao> ().tx_new (sss, ggg);
+                        tx.GetComponent<texiao_daxiao> ().tx_new (daxiao, gaodu);
                     }
                 }
             }
@@ -2367,8 +2368,8 @@ public class TaData : MonoBehaviour
             if (TD_static.Is_JiLv (texiao_fennu))
             {
                 IS = true;
-                Vector3 bb = paotai.position;
-                bb.y += 5;
+                Vector3 weizhi = paotai.position;
+                weizhi.y += 5;
                 // The 愤怒 skill stuns every enemy currently on the radar for 3, and applies the
                 // skill check to each one.
                 for (int ii = 0; ii < leida.leida.Count; ii++)
@@ -2380,7 +2381,7 @@ public class TaData : MonoBehaviour
                     guai.guaigo.xuanyun_time = 3;
                     guai.yanse ();
                 }
-                GameObject tx = GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [24], bb , new Quaternion () );
+                GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [24], weizhi , new Quaternion () );
             }
         }
         if (texiao_xianji_L > 0)
@@ -2406,8 +2407,8 @@ public class TaData : MonoBehaviour
                     // Spawns a water element tower at the target, 5 units up. It takes its speed,
                     // range, attack ratio and lifetime from this tower's 水元素 values. Experience it
                     // earns is passed back to this tower through yuansu_tadata.
-                    GameObject ggg = Instantiate (GameData.gamedata.Ta [188], now_mubiao.transform.position + new Vector3 (0, 5, 0), new Quaternion ()) as GameObject;
-                    ggg.GetComponent<TaData> ().yuansu_shezhi (this, ShuXing.水, shueiyuansu_gs, shueiyuansu_fw, shueiyuansu_gj_xs, shueiyuansu_time);
+                    GameObject yuansu_ta = Instantiate (GameData.gamedata.Ta [188], now_mubiao.transform.position + new Vector3 (0, 5, 0), new Quaternion ());
+                    yuansu_ta.GetComponent<TaData> ().yuansu_shezhi (this, ShuXing.水, shueiyuansu_gs, shueiyuansu_fw, shueiyuansu_gj_xs, shueiyuansu_time);
                 }
             }
         }
@@ -2423,14 +2424,14 @@ public class TaData : MonoBehaviour
                     // + 0.2 × rounds left. For example, with 1000 money and 7 rounds the values
                     // are 300 and (int)2.4 = 2, so 600. Fewer than 5 rounds leaves the multiplier
                     // at 1.
-                    int bili = (int)(GameData.gamedata.money * 0.3f);
-                    bili = (int)(1 + DANCANG * 0.2f) * bili;
-                    guai.zhenshi_shanghai (bili, this);
+                    int shanghai = (int)(GameData.gamedata.money * 0.3f);
+                    shanghai = (int)(1 + DANCANG * 0.2f) * shanghai;
+                    guai.zhenshi_shanghai (shanghai, this);
                     guai.money += 2;
                     if (!FPS.fps_open ())
                     {
-                        GameObject ggg = GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [48], now_mubiao.transform.position, new Quaternion ());
-                        ggg.GetComponent<texiao> ().NEW (now_mubiao.gameObject);
+                        GameObject tx = GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [48], now_mubiao.transform.position, new Quaternion ());
+                        tx.GetComponent<texiao> ().NEW (now_mubiao.gameObject);
                     }
                 }
             }
@@ -2445,13 +2446,13 @@ public class TaData : MonoBehaviour
                     // The burst size is drawn from 1 up to 80% of the remaining rounds, with at
                     // least 1. Random.Range with int bounds excludes the upper bound, so when the
                     // bound is 1 the result is always 1.
-                    int ccc = (int)(DANCANG * 0.8f);
-                    if (ccc < 1)
+                    int shuliang = (int)(DANCANG * 0.8f);
+                    if (shuliang < 1)
                     {
-                        ccc = 1;
+                        shuliang = 1;
                     }
-                    ccc = UnityEngine.Random.Range (1, ccc);
-                    GameData.gamedata.JINENG.sheji_kouzidan (ccc, zidan_no, xiaoguo_no, this, now_mubiao);
+                    shuliang = UnityEngine.Random.Range (1, shuliang);
+                    GameData.gamedata.JINENG.sheji_kouzidan (shuliang, zidan_no, xiaoguo_no, this, now_mubiao);
                 }
             }
         }
@@ -2508,10 +2509,9 @@ public class TaData : MonoBehaviour
                     GameData.gamedata.ui_top.ui_dianliang ();
                     if (GameData.gamedata.IS_Texiao)
                     {
-                        Quaternion bb;
-                        bb = new Quaternion ();
-                        bb.eulerAngles = new Vector3 (65, 0, 0);
-                        GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [58], transform.position, bb);
+                        Quaternion jiaodu = new Quaternion ();
+                        jiaodu.eulerAngles = new Vector3 (65, 0, 0);
+                        GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [58], transform.position, jiaodu);
                     }
                 }
             }
@@ -2593,35 +2593,35 @@ public class TaData : MonoBehaviour
     {
         if (zong_dengji >= 300 && TD_static.ZhongJi (ta_fl) > 0)
         {
-            JiNeng bbb = new JiNeng ();
+            JiNeng jn = new JiNeng ();
             switch (ta_fl)
             {
                 case TA_FL.枪:
-                    bbb.set_jineng (jineng.火力全开, this);
+                    jn.set_jineng (jineng.火力全开, this);
                     break;
                 case TA_FL.弓:
-                    bbb.set_jineng (jineng.迅速填充, this);
+                    jn.set_jineng (jineng.迅速填充, this);
                     break;
                 case TA_FL.近战:
-                    bbb.set_jineng (jineng.背水一战, this);
+                    jn.set_jineng (jineng.背水一战, this);
                     break;
                 case TA_FL.喷射:
-                    bbb.set_jineng (jineng.液体腐蚀, this);
+                    jn.set_jineng (jineng.液体腐蚀, this);
                     break;
                 case TA_FL.炸弹:
-                    bbb.set_jineng (jineng.弹药仓库, this);
+                    jn.set_jineng (jineng.弹药仓库, this);
                     break;
                 case TA_FL.能量:
-                    bbb.set_jineng (jineng.超越极限, this);
+                    jn.set_jineng (jineng.超越极限, this);
                     break;
                 case TA_FL.资源:
-                    bbb.set_jineng (jineng.恭喜发财, this);
+                    jn.set_jineng (jineng.恭喜发财, this);
                     break;
                 case TA_FL.电:
-                    bbb.set_jineng (jineng.电磁, this);
+                    jn.set_jineng (jineng.电磁, this);
                     break;
             }
-            beidong.Add (bbb);
+            beidong.Add (jn);
             IS_zongJi = true;
         }
     }
@@ -2635,14 +2635,14 @@ public class TaData : MonoBehaviour
         {
             if (!IS_xingJi)
             {
-                JiNeng bbb = new JiNeng ();
+                JiNeng jn = new JiNeng ();
                 switch (ta_fl)
                 {
                     case TA_FL.弓:
                         if (GameData.gamedata.game_xkj.xj_xingbiao)
                         {
-                            bbb.set_jineng (jineng.星标, this);
-                            beidong.Add (bbb);
+                            jn.set_jineng (jineng.星标, this);
+                            beidong.Add (jn);
                             IS_xingJi = true;
                             NEW ();
                         }
@@ -2650,8 +2650,8 @@ public class TaData : MonoBehaviour
                     case TA_FL.枪:
                         if (GameData.gamedata.game_xkj.xj_shouji)
                         {
-                            bbb.set_jineng (jineng.首级, this);
-                            beidong.Add (bbb);
+                            jn.set_jineng (jineng.首级, this);
+                            beidong.Add (jn);
                             IS_xingJi = true;
                             NEW ();
                         }
@@ -2660,8 +2660,8 @@ public class TaData : MonoBehaviour
                     case TA_FL.近战:
                         if (GameData.gamedata.game_xkj.xj_zhansha)
                         {
-                            bbb.set_jineng (jineng.斩杀, this);
-                            beidong.Add (bbb);
+                            jn.set_jineng (jineng.斩杀, this);
+                            beidong.Add (jn);
                             IS_xingJi = true;
                             NEW ();
                         }
@@ -2670,8 +2670,8 @@ public class TaData : MonoBehaviour
                     case TA_FL.炸弹:
                         if (GameData.gamedata.game_xkj.xj_jisuzhadan)
                         {
-                            bbb.set_jineng (jineng.集束炸弹, this);
-                            beidong.Add (bbb);
+                            jn.set_jineng (jineng.集束炸弹, this);
+                            beidong.Add (jn);
                             IS_xingJi = true;
                             NEW ();
                         }
@@ -2680,8 +2680,8 @@ public class TaData : MonoBehaviour
                     case TA_FL.能量:
                         if (GameData.gamedata.game_xkj.xj_linghunshouge)
                         {
-                            bbb.set_jineng (jineng.灵魂收割, this);
-                            beidong.Add (bbb);
+                            jn.set_jineng (jineng.灵魂收割, this);
+                            beidong.Add (jn);
                             IS_xingJi = true;
                             NEW ();
                         }
@@ -2690,8 +2690,8 @@ public class TaData : MonoBehaviour
                     case TA_FL.资源:
                         if (GameData.gamedata.game_xkj.xj_xingyun)
                         {
-                            bbb.set_jineng (jineng.幸运一击, this);
-                            beidong.Add (bbb);
+                            jn.set_jineng (jineng.幸运一击, this);
+                            beidong.Add (jn);
                             IS_xingJi = true;
                             NEW ();
                         }
@@ -2700,8 +2700,8 @@ public class TaData : MonoBehaviour
                     case TA_FL.电:
                         if (GameData.gamedata.game_xkj.xj_dianciti)
                         {
-                            bbb.set_jineng (jineng.电磁体, this);
-                            beidong.Add (bbb);
+                            jn.set_jineng (jineng.电磁体, this);
+                            beidong.Add (jn);
                             IS_xingJi = true;
                             NEW ();
                         }
@@ -2982,38 +2982,38 @@ public class TaData : MonoBehaviour
             else if (leida.leida.Count > 0)
             {
                 // The cost is a fraction of the current power. The cast needs a cost above 2.
-                int off = (int)((float)GameData.gamedata.Now_DianLiang * dianliao_DL);
-                if (off > 2 && GameData.gamedata.Now_DianLiang >= off)
+                int xiaohao = (int)(GameData.gamedata.Now_DianLiang * dianliao_DL);
+                if (xiaohao > 2 && GameData.gamedata.Now_DianLiang >= xiaohao)
                 {
-                    float bb = 4;
+                    float beishu = 4;
                     if (GameData.gamedata.game_xkj.dian_jineng)
                     {
-                        bb *= (1 + GameData.gamedata.game_xkj.dian_jineng_x);
+                        beishu *= (1 + GameData.gamedata.game_xkj.dian_jineng_x);
                     }
                     // The damage is (attack + skill × 4, raised by the tech bonus) × (10 + 2 ×
                     // cost) / 10. For example, attack 100, skill 50, cost 5 and no tech gives 300
                     // × 20 / 10 = 600.
-                    long shangshang = (long)(zong_Gongji + zong_jineng * bb) * (10 + off * 2) / 10;
-                    GameData.gamedata.Now_DianLiang -= off;
+                    long shangshang = (long)(zong_Gongji + zong_jineng * beishu) * (10 + xiaohao * 2) / 10;
+                    GameData.gamedata.Now_DianLiang -= xiaohao;
                     dianliao_S_n = dianliao_S;
-                    Collider fff = leida.leida [UnityEngine.Random.Range (0, leida.leida.Count)];
-                    GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [57], fff.transform.position, fff.transform.rotation);
+                    Collider mubiao = leida.leida [UnityEngine.Random.Range (0, leida.leida.Count)];
+                    GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [57], mubiao.transform.position, mubiao.transform.rotation);
                     // Hits every active collider on layer 9 within radius 10 of a random radar
                     // target.
-                    Collider [] CCC = Physics.OverlapSphere (fff.transform.position, 10, 1 << 9);
-                    for (int j_ = 0; j_ < CCC.Length; j_++)
+                    Collider [] colls = Physics.OverlapSphere (mubiao.transform.position, 10, 1 << 9);
+                    for (int j_ = 0; j_ < colls.Length; j_++)
                     {
-                        if (CCC [j_].gameObject.activeInHierarchy)
+                        if (colls [j_].gameObject.activeInHierarchy)
                         {
-                            GuaiData guai = CHI.Get_CHI.GetChi_Guaidata (CCC [j_].gameObject);
+                            GuaiData guai = CHI.Get_CHI.GetChi_Guaidata (colls [j_].gameObject);
                             // A monster that died this frame is out of the pool: skip it.
                             if (guai == null) continue;
-                            int ff1 = guai.mokang_;
-                            int ff2 = guai.hujia_;
+                            int mokang = guai.mokang_;
+                            int hujia = guai.hujia_;
                             // The enemy's armour and magic resistance are swapped before the magic
                             // hit. They are not swapped back here.
-                            guai.hujia_ = ff1;
-                            guai.mokang_ = ff2;
+                            guai.hujia_ = mokang;
+                            guai.mokang_ = hujia;
                             guai.mofashanghai (shangshang, this);
                             if (chudian != null)
                             {
@@ -3031,11 +3031,9 @@ public class TaData : MonoBehaviour
                             }
                             if (dianciti != null)
                             {
-                                // This local hides the zz1 property. It only holds the power
-                                // spent, which is added as stacks.
-                                int zz1 = off;
-                                guai.dianciti_buff += zz1;
-                                guai.dianchiti_SH += (long)((zong_Gongji + zong_jineng) * dianciti_x) * zz1;
+                                // The power spent is added as stacks.
+                                guai.dianciti_buff += xiaohao;
+                                guai.dianchiti_SH += (long)((zong_Gongji + zong_jineng) * dianciti_x) * xiaohao;
                                 guai.dianciti = this;
                             }
                         }
@@ -3053,26 +3051,26 @@ public class TaData : MonoBehaviour
             {
                 // The cost is a fraction of the maximum power, but it is paid from the current
                 // power. The cast needs the current power to be at least the cost and above 0.
-                int off = (int)((float)GameData.gamedata.Max_DianLiang * zaoleipi_DL);
-                if (GameData.gamedata.Now_DianLiang > 0 && GameData.gamedata.Now_DianLiang >= off)
+                int xiaohao = (int)((float)GameData.gamedata.Max_DianLiang * zaoleipi_DL);
+                if (GameData.gamedata.Now_DianLiang > 0 && GameData.gamedata.Now_DianLiang >= xiaohao)
                 {
-                    float bb = 7f;
+                    float beishu = 7f;
                     if (GameData.gamedata.game_xkj.dian_jineng)
                     {
-                        bb *= (1 + GameData.gamedata.game_xkj.dian_jineng_x);
+                        beishu *= (1 + GameData.gamedata.game_xkj.dian_jineng_x);
                     }
                     // The damage is 7 × (attack + skill) (7 raised by the tech bonus), cast to
                     // long and then multiplied by (1 + cost). For example, attack 100, skill 50
                     // and cost 3 gives 1050 × 4 = 4200.
-                    long shangshang = (long)((zong_Gongji * bb) +
-                        (zong_jineng * bb)) * (1 + off);
-                    print ("遭雷劈：消耗电" + off + ";伤害" + shangshang);
-                    GameData.gamedata.Now_DianLiang -= off;
+                    long shangshang = (long)((zong_Gongji * beishu) +
+                        (zong_jineng * beishu)) * (1 + xiaohao);
+                    print ("遭雷劈：消耗电" + xiaohao + ";伤害" + shangshang);
+                    GameData.gamedata.Now_DianLiang -= xiaohao;
                     zaoleipi_S_n = zaoleipi_S;
                     // Targets the radar enemy with the most HP.
-                    Collider fff = leida.HP_zueiduo ();
-                    GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [56], fff.transform.position, fff.transform.rotation);
-                    GuaiData guai = CHI.Get_CHI.GetChi_Guaidata (fff.gameObject);
+                    Collider mubiao = leida.HP_zueiduo ();
+                    GameData.gamedata.chu_GameObject (GameData.gamedata.Texiao_on [56], mubiao.transform.position, mubiao.transform.rotation);
+                    GuaiData guai = CHI.Get_CHI.GetChi_Guaidata (mubiao.gameObject);
                     // The target's armour type is set to 火 before the hit.
                     guai.hujia_leixing = ShuXing.火;
                     guai.mofashanghai (shangshang, this);
@@ -3090,9 +3088,8 @@ public class TaData : MonoBehaviour
                     }
                     if (dianciti != null)
                     {
-                        int zz1 = off;
-                        guai.dianciti_buff += zz1;
-                        guai.dianchiti_SH += (long)((zong_Gongji + zong_jineng) * dianciti_x) * zz1;
+                        guai.dianciti_buff += xiaohao;
+                        guai.dianchiti_SH += (long)((zong_Gongji + zong_jineng) * dianciti_x) * xiaohao;
                         guai.dianciti = this;
                     }
                 }
@@ -3179,12 +3176,12 @@ public class TaData : MonoBehaviour
             z_JY += TD_static.jingyanbeilv (ta_fl) + jingyan_jiacheng + 
                 GameData.gamedata.gamechuguai.now_bo*0.01f;
         }
-        long cccc = jingyan * (int)(z_JY * 100) / 100;
-        if (cccc < 0)
+        long jingyan_zong = jingyan * (int)(z_JY * 100) / 100;
+        if (jingyan_zong < 0)
         {
-            cccc = 0;
+            jingyan_zong = 0;
         }
-        return cccc;
+        return jingyan_zong;
     }
     /// <summary>
     /// 整理攻击乘法和攻击加成
@@ -3249,7 +3246,7 @@ public class TaData : MonoBehaviour
             }
             // Speed is base × (1 + percent/100) + flat bonus + aura, then scaled by 激励. The active
             // 灵魂 buff adds 1 shot per second. The total is capped at 20 per second.
-            z_GS = jichu_sudui2 + ZUEIHOU_sudu * 0.01f * jichu_sudui2 + JIACHENG_sudu + Guanghuan_sudu;
+            z_GS = jichu_sudu2 + ZUEIHOU_sudu * 0.01f * jichu_sudu2 + JIACHENG_sudu + Guanghuan_sudu;
             if (jili != null)
             {
                 z_GS *= jili.jiacheng;
