@@ -585,12 +585,12 @@ public class GameData : MonoBehaviour
             // The bow bonus scales with the research level times the number of collecting towers,
             // and it is capped at 0.4 + 0.03 * level. For example, level 5 with 10 towers gives
             // 0.5, which is under the cap of 0.55.
-            float ff = TD_static.ZhongJi(TA_FL.弓) * (float)xstc.Count / 100;
-            if (ff > 0.4f + 0.03f * TD_static.ZhongJi(TA_FL.弓))
+            float jc = TD_static.ZhongJi(TA_FL.弓) * (float)xstc.Count / 100;
+            if (jc > 0.4f + 0.03f * TD_static.ZhongJi(TA_FL.弓))
             {
-                ff = 0.4f + 0.03f * TD_static.ZhongJi(TA_FL.弓);
+                jc = 0.4f + 0.03f * TD_static.ZhongJi(TA_FL.弓);
             }
-            return ff;
+            return jc;
         }
     }
 
@@ -605,8 +605,7 @@ public class GameData : MonoBehaviour
         {
             // The bomb bonus has no cap. For example, level 3 with 4 towers gives 3 * 4 * 0.02 =
             // 0.24.
-            float ff = TD_static.ZhongJi(TA_FL.炸弹) * (float)dyck.Count * 0.02f;
-            return ff;
+            return TD_static.ZhongJi(TA_FL.炸弹) * (float)dyck.Count * 0.02f;
         }
     }
 
@@ -621,12 +620,12 @@ public class GameData : MonoBehaviour
         {
             // The energy bonus is capped at 20 + 3 * level. For example, level 2 with 30 towers
             // gives 24, which is under the cap of 26.
-            float ff = TD_static.ZhongJi(TA_FL.能量) * (float)cyjx.Count * 0.4f;
-            if (ff > 20f + 3f * TD_static.ZhongJi(TA_FL.能量))
+            float jc = TD_static.ZhongJi(TA_FL.能量) * (float)cyjx.Count * 0.4f;
+            if (jc > 20f + 3f * TD_static.ZhongJi(TA_FL.能量))
             {
-                ff = 20f + 3f * TD_static.ZhongJi(TA_FL.能量);
+                jc = 20f + 3f * TD_static.ZhongJi(TA_FL.能量);
             }
-            return ff;
+            return jc;
         }
     }
     /// <summary>
@@ -1067,7 +1066,7 @@ public class GameData : MonoBehaviour
     {
         SAVE save = new SAVE();
 
-        save.name = "" + System.DateTime.Now.ToString("yyyy/MM/dd - HH:mm:ss");
+        save.name = System.DateTime.Now.ToString("yyyy/MM/dd - HH:mm:ss");
         // The scene build index is stored as map. Load_Game writes it back into map and uses it to
         // look up the level data.
         save.map = SceneManager.GetActiveScene().buildIndex;
@@ -1116,16 +1115,16 @@ public class GameData : MonoBehaviour
         }
 
         //怪物部分，关键是跟踪器状态要记录，还有预设不要丢失
-        List<GuaiData> argggggg = new List<GuaiData>();
+        List<GuaiData> guai_liebiao = new List<GuaiData>();
         // Live monsters come from the CHI registry and not from the pool, so pooled bodies are not
         // saved.
         foreach (KeyValuePair<string, GuaiData> guaidata in CHI.Get_CHI.CHI_MapGuaidata)
         {
-            argggggg.Add(guaidata.Value);
+            guai_liebiao.Add(guaidata.Value);
         }
-        for (int i = 0; i < argggggg.Count; i++)
+        for (int i = 0; i < guai_liebiao.Count; i++)
         {
-            GuaiData gg = argggggg[i];
+            GuaiData gg = guai_liebiao[i];
             GUAI_save gg_save = new GUAI_save();
             gg_save.moxing = gg.moxing;
             gg_save.positon_x = gg.transform.position.x;
@@ -1171,75 +1170,75 @@ public class GameData : MonoBehaviour
             if (td.diji != null)
             {
 
-                TA_save ss = new TA_save();
-                ss.moxing = td.moxing;
-                ss.suoding = td.suoding;
-                ss.positon_x = td.diji.transform.position.x;
-                ss.positon_y = td.diji.transform.position.y;
-                ss.positon_z = td.diji.transform.position.z;
-                ss.rotation_x = td.transform.rotation.x;
-                ss.rotation_y = td.transform.rotation.y;
-                ss.rotation_z = td.transform.rotation.z;
-                ss.rotation_w = td.transform.rotation.w;
+                TA_save ta_save = new TA_save();
+                ta_save.moxing = td.moxing;
+                ta_save.suoding = td.suoding;
+                ta_save.positon_x = td.diji.transform.position.x;
+                ta_save.positon_y = td.diji.transform.position.y;
+                ta_save.positon_z = td.diji.transform.position.z;
+                ta_save.rotation_x = td.transform.rotation.x;
+                ta_save.rotation_y = td.transform.rotation.y;
+                ta_save.rotation_z = td.transform.rotation.z;
+                ta_save.rotation_w = td.transform.rotation.w;
 
-                ss.JICHU_gongJi = td.JICHU_gongJi;
-                ss.JICHU_sudu = td.JICHU_sudu;
-                ss.JICHU_fanwei = td.JICHU_fanwei;
-                ss.JICHU_jineng = td.JICHU_jineng;
+                ta_save.JICHU_gongJi = td.JICHU_gongJi;
+                ta_save.JICHU_sudu = td.JICHU_sudu;
+                ta_save.JICHU_fanwei = td.JICHU_fanwei;
+                ta_save.JICHU_jineng = td.JICHU_jineng;
 
-                ss.ZUEIHOU_gongji = td.ZUEIHOU_gongji;
-                ss.ZUEIHOU_sudu = td.ZUEIHOU_sudu;
-                ss.ZUEIHOU_fanwei = td.ZUEIHOU_fanwei;
-                ss.ZUEIHOU_jineng = td.ZUEIHOU_jineng;
+                ta_save.ZUEIHOU_gongji = td.ZUEIHOU_gongji;
+                ta_save.ZUEIHOU_sudu = td.ZUEIHOU_sudu;
+                ta_save.ZUEIHOU_fanwei = td.ZUEIHOU_fanwei;
+                ta_save.ZUEIHOU_jineng = td.ZUEIHOU_jineng;
 
-                ss.DNACANG_MAX = td.DNACANG_MAX;
-                ss.DNACANG_HUANDAN_sudu = td.DNACANG_HUANDAN_sudu;
-                ss.jingyan_beishu = td.jingyan_beishu;
-                ss.zong_dengji = td.zong_dengji;
-                ss.dengji = td.dengji;
-                ss.exp = td.exp;
-                ss.SJD_Now = td.SJD_Now;
+                ta_save.DNACANG_MAX = td.DNACANG_MAX;
+                ta_save.DNACANG_HUANDAN_sudu = td.DNACANG_HUANDAN_sudu;
+                ta_save.jingyan_beishu = td.jingyan_beishu;
+                ta_save.zong_dengji = td.zong_dengji;
+                ta_save.dengji = td.dengji;
+                ta_save.exp = td.exp;
+                ta_save.SJD_Now = td.SJD_Now;
 
 
-                ss.Shadi = td.Shadi;
-                ss.ShaBoss = td.shaboss;
-                ss.mairu_money = td.mairu_money;
-                ss.maichu_money = td.maichu_money;
+                ta_save.Shadi = td.Shadi;
+                ta_save.ShaBoss = td.shaboss;
+                ta_save.mairu_money = td.mairu_money;
+                ta_save.maichu_money = td.maichu_money;
                 //技能数据
                 for (int j = 0; j < td.sueiji.Count; j++)
                 {
-                    ss.sueiji.Add(td.sueiji[j].get_jineng);
+                    ta_save.sueiji.Add(td.sueiji[j].get_jineng);
                 }
                 DIJI td_diji = td.diji.GetComponent<DIJI>();
                 // For a foundation on a moving building, the save stores the building index and
                 // the foundation index, because its position is not fixed.
                 if (td_diji.g_jianzhu.yinqin != null)
                 {
-                    ss.IS_YD = true;
+                    ta_save.IS_YD = true;
                     for (int k = 0; k < yidong_jianzhu.Length; k++)
                     {
                         if (yidong_jianzhu[k] == td_diji.g_jianzhu)
                         {
-                            ss.YD_on = k;
+                            ta_save.YD_on = k;
                             break;
                         }
                     }
-                    for (int k = 0; k < yidong_jianzhu[ss.YD_on].get_diji.Length; k++)
+                    for (int k = 0; k < yidong_jianzhu[ta_save.YD_on].get_diji.Length; k++)
                     {
-                        if (yidong_jianzhu[ss.YD_on].get_diji[k] == td_diji)
+                        if (yidong_jianzhu[ta_save.YD_on].get_diji[k] == td_diji)
                         {
-                            ss.diji_on = k;
+                            ta_save.diji_on = k;
                             break;
                         }
                     }
                 }
                 else
                 {
-                    ss.IS_YD = false;
+                    ta_save.IS_YD = false;
                 }
 
 
-                save.ta.Add(ss);
+                save.ta.Add(ta_save);
             }
         }
         //科技保存
@@ -1371,9 +1370,9 @@ public class GameData : MonoBehaviour
             //恢复特效功能
             gg.guai_jineng.texiao(gg);
 
-            Vector3 go_x = new Vector3(save.guai[i].now_go_x, save.guai[i].now_go_y, save.guai[i].now_go_z);
+            Vector3 now_go = new Vector3(save.guai[i].now_go_x, save.guai[i].now_go_y, save.guai[i].now_go_z);
             // The path resumes from the saved target point.
-            gg.guaigo.go_nextlubiao(go_x);
+            gg.guaigo.go_nextlubiao(now_go);
         }
         for (int i = 0; i < save.ta.Count; i++)
         {

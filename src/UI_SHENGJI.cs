@@ -319,11 +319,11 @@ public class UI_SHENGJI : MonoBehaviour
             // Each ratio is candidate base divided by standard base. For example, 120 / 100 gives
             // 1.2, shown as "*120%" in green. Exactly 1 is white, and below 1 is red.
             db_gj = (float)db_tadata.JICHU_gongJi / (float)ta_STANDARD.JICHU_gongJi;
-            db_sd = (float)db_tadata.JICHU_sudu / (float)ta_STANDARD.JICHU_sudu;
+            db_sd = db_tadata.JICHU_sudu / ta_STANDARD.JICHU_sudu;
             db_fw = (float)db_tadata.JICHU_fanwei / (float)ta_STANDARD.JICHU_fanwei;
             db_nl = (float)db_tadata.JICHU_jineng / (float)ta_STANDARD.JICHU_jineng;
             db_dc = (float)db_tadata.DNACANG_MAX / (float)ta_STANDARD.DNACANG_MAX;
-            db_hd = (float)db_tadata.DNACANG_HUANDAN_sudu / (float)ta_STANDARD.DNACANG_HUANDAN_sudu;
+            db_hd = db_tadata.DNACANG_HUANDAN_sudu / ta_STANDARD.DNACANG_HUANDAN_sudu;
 
             if (db_gj > 1)
             {
@@ -576,8 +576,7 @@ public class UI_SHENGJI : MonoBehaviour
 
                 case 1:
                     button_fencha_shengji[0].gameObject.SetActive(true);
-                    GameObject p0 = GameData.gamedata.Ta[tadata.Upgrade_weapons[0]];
-                    button_fencha_shengji[0].new_tadata = p0.GetComponent<TaData>();
+                    button_fencha_shengji[0].new_tadata = GameData.gamedata.Ta[tadata.Upgrade_weapons[0]].GetComponent<TaData>();
                     button_fencha_shengji[0].NEW();
                 break;
 
@@ -585,8 +584,7 @@ public class UI_SHENGJI : MonoBehaviour
                     for (int i = 0; i < 2; i++)
                     {
                         button_fencha_shengji[i].gameObject.SetActive(true);
-                        GameObject p1 = GameData.gamedata.Ta[tadata.Upgrade_weapons[i]];
-                        button_fencha_shengji[i].new_tadata = p1.GetComponent<TaData>();
+                        button_fencha_shengji[i].new_tadata = GameData.gamedata.Ta[tadata.Upgrade_weapons[i]].GetComponent<TaData>();
                         button_fencha_shengji[i].NEW();
                     }
                 break;
@@ -595,8 +593,7 @@ public class UI_SHENGJI : MonoBehaviour
                     for (int i = 0; i < 3; i++)
                     {
                         button_fencha_shengji[i].gameObject.SetActive(true);
-                        GameObject p2 = GameData.gamedata.Ta[tadata.Upgrade_weapons[i]];
-                        button_fencha_shengji[i].new_tadata = p2.GetComponent<TaData>();
+                        button_fencha_shengji[i].new_tadata = GameData.gamedata.Ta[tadata.Upgrade_weapons[i]].GetComponent<TaData>();
                         button_fencha_shengji[i].NEW();
                     }
                 break;
@@ -605,8 +602,7 @@ public class UI_SHENGJI : MonoBehaviour
                     for (int i = 0; i < 4; i++)
                     {
                         button_fencha_shengji[i].gameObject.SetActive(true);
-                        GameObject p3 = GameData.gamedata.Ta[tadata.Upgrade_weapons[i]];
-                        button_fencha_shengji[i].new_tadata = p3.GetComponent<TaData>();
+                        button_fencha_shengji[i].new_tadata = GameData.gamedata.Ta[tadata.Upgrade_weapons[i]].GetComponent<TaData>();
                         button_fencha_shengji[i].NEW();
                     }
                 break;
@@ -615,8 +611,7 @@ public class UI_SHENGJI : MonoBehaviour
                     for (int i = 0; i < 5; i++)
                     {
                         button_fencha_shengji[i].gameObject.SetActive(true);
-                        GameObject p4 = GameData.gamedata.Ta[tadata.Upgrade_weapons[i]];
-                        button_fencha_shengji[i].new_tadata = p4.GetComponent<TaData>();
+                        button_fencha_shengji[i].new_tadata = GameData.gamedata.Ta[tadata.Upgrade_weapons[i]].GetComponent<TaData>();
                         button_fencha_shengji[i].NEW();
                     }
                 break;
@@ -883,43 +878,43 @@ public class UI_SHENGJI : MonoBehaviour
             return;
 
 
-        int sss = 0;
+        int dianshu = 0;
 
         if(GameData.gamedata.IS_Jiadian == true)
         {
-            sss = tadata.SJD_Now;
+            dianshu = tadata.SJD_Now;
         }
         else
         {
-            sss = 1;
+            dianshu = 1;
         }
 
 
         switch (i)
         {
             case 1:
-                tadata.SJD_Now-=sss;
-                tadata.ZUEIHOU_gongji+= sss;
+                tadata.SJD_Now-=dianshu;
+                tadata.ZUEIHOU_gongji+= dianshu;
                 zhuxi.NEW(xx_gongji, Color.white);
                 break;
 
             case 2:
-                tadata.SJD_Now-=sss;
-                tadata.ZUEIHOU_sudu+= sss;
+                tadata.SJD_Now-=dianshu;
+                tadata.ZUEIHOU_sudu+= dianshu;
                 zhuxi.NEW(xx_sudu, Color.white);
                 break;
 
             case 3:
-                tadata.SJD_Now-=sss;
-                tadata.ZUEIHOU_fanwei+= sss;
+                tadata.SJD_Now-=dianshu;
+                tadata.ZUEIHOU_fanwei+= dianshu;
                 zhuxi.NEW(xx_fanwei, Color.white);
                 // After range points change, the range detector is refreshed.
                 tadata.leida.Chu();
                 break;
 
             case 4:
-                tadata.SJD_Now-=sss;
-                tadata.ZUEIHOU_jineng += sss;
+                tadata.SJD_Now-=dianshu;
+                tadata.ZUEIHOU_jineng += dianshu;
                 zhuxi.NEW(xx_jineng, Color.white);
                 break;
         }
