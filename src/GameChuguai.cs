@@ -29,16 +29,16 @@ public class GameChuguai : MonoBehaviour {
 	{
 		get
 		{
-			float obj = 0;
+			float xs = 0;
 			for (int i = 0;i<bo_money_xs.Count;i++)
 			{
-				obj += bo_money_xs[i].xs;
+				xs += bo_money_xs[i].xs;
 			}
-			if (obj > 0.05f)//利息上限
+			if (xs > 0.05f)//利息上限
 			{
-				obj = 0.05f;
+				xs = 0.05f;
 			}
-			return obj;
+			return xs;
 		}
 	}
 
@@ -132,21 +132,21 @@ public class GameChuguai : MonoBehaviour {
 	/// </summary>
 	void XUANZE_CHUGUAI()
     {
-		int obj = 0;
+		int jiangli = 0;
 		// The reward is now_bo * 12, plus a quarter while now_bo is at most 50, and nothing after
 		// wave 100; for example wave 40 pays 480 + 120 = 600.
 		if (now_bo <= 100)
         {
-			obj = now_bo*12;
+			jiangli = now_bo*12;
 			if (now_bo <= 50)
             {
-				obj += obj / 4;
+				jiangli += jiangli / 4;
             }
         }
-		if (obj > 0)
+		if (jiangli > 0)
         {
             GameData.gamedata.gamesource.playsource(2, 1f, 1f);
-            StartCoroutine(tishi_yanchi(1.0f, "奖励+"+obj,Color.yellow));
+            StartCoroutine(tishi_yanchi(1.0f, "奖励+"+jiangli,Color.yellow));
         }
         if (money_xs > 0)
         {
@@ -162,12 +162,12 @@ public class GameChuguai : MonoBehaviour {
             {
                 x = xianzhi;
             }
-            obj += x;
+            jiangli += x;
             StartCoroutine(tishi_yanchi(2.0f, "利息+" + x, Color.yellow));
         }
-		if (obj > 0)
+		if (jiangli > 0)
         {
-			GameData.gamedata.money += obj;
+			GameData.gamedata.money += jiangli;
 		}
 
         // Everything after this line sees the new wave number.
@@ -293,7 +293,7 @@ public class GameChuguai : MonoBehaviour {
 		}
         else
         {
-			money = (int)(now_xiaobo.money * 9);
+			money = now_xiaobo.money * 9;
 		}
         
 		//资产随回合增加
@@ -375,19 +375,19 @@ public class GameChuguai : MonoBehaviour {
 		GameData.gamedata.maxGuai += now_xiaobo.renkou;//记录数据
 		GameData.gamedata.ui_top.ui_new_nowguai();
         //魔改注册
-        int AA = 0;
+        int ewai = 0;
         // On boss waves with guai_shu_chuguai of at least 5, one extra enemy spawns beyond the
         // usual quota.
         if (now_bo % 10 == 0)
         {
             if (TD_static.guai_shu_chuguai >= 5)
             {
-                AA = 1;
+                ewai = 1;
             }
         }
         // The quota is guai_shuliang plus a truncated 10% per guai_shu_chuguai point, so it must
         // match the count shown in Update.
-        if (now_xiaobo.now_guai_shuliang >= now_xiaobo.guai_shuliang + (int)(TD_static.guai_shu_chuguai * 0.1f * now_xiaobo.guai_shuliang) + AA)
+        if (now_xiaobo.now_guai_shuliang >= now_xiaobo.guai_shuliang + (int)(TD_static.guai_shu_chuguai * 0.1f * now_xiaobo.guai_shuliang) + ewai)
         {
 			chuguai_ing = false;
 			now_xiaobo = null;
@@ -447,7 +447,7 @@ public class GameChuguai : MonoBehaviour {
 		}
 		else
 		{
-			money = (int)(xiaobo[8].money * 11);
+			money = xiaobo[8].money * 11;
 		}
 		int jia = (int)(xiaobo[8].jia * nandu_xishu * Mathf.Sqrt(1.0f + (now_bo / 10) * (1 + TD_static.WEB_JIA)));
 		int mokang = (int)(xiaobo[8].mokang * nandu_xishu * Mathf.Sqrt(1.0f + (now_bo / 10) * (1 + TD_static.WEB_JIA)));
@@ -459,11 +459,8 @@ public class GameChuguai : MonoBehaviour {
 			mokang = mokang * (100 + TD_static.guai_shu_chuguai * 4) / 100;
 		}
 
-		Guai_JiNeng_enum GJ_ = Guai_JiNeng_enum.无;
-		GJ_ = gjn;
-
 		guaidata.new_guai_shezhi(hp, xiaobo[8].jia_lei, jia, mokang, xiaobo[8].speed, xiaobo[8].renkou, money,
-					   xiaobo[8].bo_name, new Vector3(xiaobo[8].daxiao, xiaobo[8].daxiao, xiaobo[8].daxiao), now_bo, GJ_);//设置怪物参数
+					   xiaobo[8].bo_name, new Vector3(xiaobo[8].daxiao, xiaobo[8].daxiao, xiaobo[8].daxiao), now_bo, gjn);//设置怪物参数
 
 
 		guaidata.moxing = xiaobo[8].guai_obj_on;

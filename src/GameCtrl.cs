@@ -121,9 +121,8 @@ public class GameCtrl : MonoBehaviour
 							fanwei.transform.localScale = new Vector3(tower_tadata.zong_fanwei * 0.5f, tower_tadata.zong_fanwei * 0.5f, tower_tadata.zong_fanwei * 0.5f);
 							
 							//UI窗口传递塔变量。
-								UI_SHENGJI shengji_set = SHENGJI;
-								shengji_set.tadata = hit.transform.GetComponent<TaData>();
-								shengji_set.NEW();//选定新塔
+								SHENGJI.tadata = hit.transform.GetComponent<TaData>();
+								SHENGJI.NEW();//选定新塔
 
 						}
 						else
@@ -133,8 +132,7 @@ public class GameCtrl : MonoBehaviour
 							JIANZAO = UI_JIANZAO;
 							UI_JIANZAO.gameObject.SetActive(true);
 
-							UI_JIANZAO jianzao_set = JIANZAO;
-							jianzao_set.diji = hit.transform.gameObject;
+							JIANZAO.diji = hit.transform.gameObject;
 						}
 						else
 						if (hit.transform.tag == "YiDongJianZhu")
@@ -156,10 +154,8 @@ public class GameCtrl : MonoBehaviour
 
 						UI_DIREN.gameObject.SetActive(true);
 						DIREN = UI_DIREN;
-						GuaiData guaidata_ = hit.transform.GetComponent<GuaiData>();
-						UI_Diren DIREN_ = UI_DIREN;
-						DIREN_.guaidata = guaidata_;
-						DIREN_.NEW();
+						DIREN.guaidata = hit.transform.GetComponent<GuaiData>();
+						DIREN.NEW();
 						break;
 					case 16:
 						if (hit.transform.tag == "LuBiao_HP" || hit.transform.tag == "LuBiao_JIA" ||
@@ -234,10 +230,9 @@ public class GameCtrl : MonoBehaviour
 			{
 				// A one-finger drag pans against the finger's movement, so the map follows the
 				// finger.
-				Vector3 obj = Input.GetTouch(0).deltaPosition;
+				Vector3 yidong = Input.GetTouch(0).deltaPosition;
 
-				game_camera.transform.Translate
-					(-obj.x * seep_camera_phone * (GameData.gamedata.mingandu + 0.2f), 0, -obj.y * seep_camera_phone * (GameData.gamedata.mingandu + 0.2f));
+				game_camera.transform.Translate(-yidong.x * seep_camera_phone * (GameData.gamedata.mingandu + 0.2f), 0, -yidong.y * seep_camera_phone * (GameData.gamedata.mingandu + 0.2f));
 			}
 		}
 		if (Input.touchCount > 1 && !TD_static.IsUi())
@@ -379,9 +374,8 @@ public class GameCtrl : MonoBehaviour
 		fanwei.transform.localScale = new Vector3(tadata_.zong_fanwei * 0.5f, tadata_.zong_fanwei * 0.5f, tadata_.zong_fanwei * 0.5f);
 
 		//UI窗口传递塔变量。
-		UI_SHENGJI shengji_set = SHENGJI;
-		shengji_set.tadata = tadata_;
-		shengji_set.NEW();//选定新塔
+		SHENGJI.tadata = tadata_;
+		SHENGJI.NEW();//选定新塔
 	}
 	/// <summary>
 	/// Destroys the markers and resets and hides any panel that is open. Clearing the references
@@ -401,19 +395,17 @@ public class GameCtrl : MonoBehaviour
 		}
 		if (SHENGJI != null)
 		{
-			UI_SHENGJI shengji_set = SHENGJI;
-			shengji_set.button_fencha_shengji_quxiao();
-			shengji_set.zhuxi.gameObject.SetActive(false);
-			shengji_set.tadata = null;
+			SHENGJI.button_fencha_shengji_quxiao();
+			SHENGJI.zhuxi.gameObject.SetActive(false);
+			SHENGJI.tadata = null;
 			SHENGJI.gameObject.SetActive(false);
 			SHENGJI = null;
 		}
 		if (JIANZAO != null)
 		{
-			UI_JIANZAO jianzao_set = JIANZAO;
-			jianzao_set.color_huanyuan();
-			jianzao_set.tadata = null;
-			jianzao_set.diji = null;
+			JIANZAO.color_huanyuan();
+			JIANZAO.tadata = null;
+			JIANZAO.diji = null;
 			JIANZAO.gameObject.SetActive(false);
 			JIANZAO = null;
 		}

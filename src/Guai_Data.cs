@@ -433,8 +433,8 @@ public class GuaiData : MonoBehaviour
         {
             // A fire element on a dying enemy leaves a fire tower-like object at the spot with the
             // same stats. The reference is then cleared so it cannot spawn twice.
-            GameObject @object = (GameObject)Instantiate(GameData.gamedata.Ta[183], this.transform.position + new Vector3(0, 5, 0), new Quaternion());
-            @object.GetComponent<TaData>().yuansu_shezhi(huo_yuansu.tadata, huo_yuansu.shuxing, huo_yuansu.gongsu, huo_yuansu.fanwei, huo_yuansu.gongji, huo_yuansu.time);
+            GameObject yuansu_ta = Instantiate(GameData.gamedata.Ta[183], this.transform.position + new Vector3(0, 5, 0), new Quaternion());
+            yuansu_ta.GetComponent<TaData>().yuansu_shezhi(huo_yuansu.tadata, huo_yuansu.shuxing, huo_yuansu.gongsu, huo_yuansu.fanwei, huo_yuansu.gongji, huo_yuansu.time);
             huo_yuansu = null;
         }
     }

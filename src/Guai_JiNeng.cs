@@ -457,8 +457,7 @@ public class Guai_JiNeng
     void shengminhuifu_texiao()
     {
         // Visuals use a zero rotation but copy the monster's scale so they match its size.
-        Quaternion a;
-        a = new Quaternion();
+        Quaternion a = new Quaternion();
         a.eulerAngles = new Vector3(0, 0, 0);
         GameObject t=GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[54], guaidata.transform.position, a);
         t.GetComponent<texiao>().NEW(guaidata.gameObject);
@@ -473,9 +472,9 @@ public class Guai_JiNeng
     {
         Quaternion a = new Quaternion();
         a.eulerAngles = new Vector3(0, 0, 0);
-        GameObject jiasu = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[51], guaidata.transform.position, a);
-        jiasu.GetComponent<texiao>().NEW(guaidata.gameObject);
-        jiasu.transform.localScale = guaidata.transform.localScale;
+        GameObject tx = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[51], guaidata.transform.position, a);
+        tx.GetComponent<texiao>().NEW(guaidata.gameObject);
+        tx.transform.localScale = guaidata.transform.localScale;
     }
     void zhongjia_xiaoguo_1_wumian(int xishu)
     {
@@ -485,9 +484,9 @@ public class Guai_JiNeng
     {
         Quaternion a = new Quaternion();
         a.eulerAngles = new Vector3(0, 0, 0);
-        GameObject jiasu = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[52], guaidata.transform.position, a);
-        jiasu.GetComponent<texiao>().NEW(guaidata.gameObject);
-        jiasu.transform.localScale = guaidata.transform.localScale;
+        GameObject tx = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[52], guaidata.transform.position, a);
+        tx.GetComponent<texiao>().NEW(guaidata.gameObject);
+        tx.transform.localScale = guaidata.transform.localScale;
     }
     void zhongjia_xiaoguo_1(float xishu)
     {
@@ -499,9 +498,9 @@ public class Guai_JiNeng
     {
         Quaternion a = new Quaternion();
         a.eulerAngles = new Vector3(0, 0, 0);
-        GameObject jiasu=GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[25], guaidata.transform.position, a);
-        jiasu.GetComponent<texiao>().NEW(guaidata.gameObject);
-        jiasu.transform.localScale = guaidata.transform.localScale;
+        GameObject tx=GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[25], guaidata.transform.position, a);
+        tx.GetComponent<texiao>().NEW(guaidata.gameObject);
+        tx.transform.localScale = guaidata.transform.localScale;
     }
     void zhongjia_xiaoguo_1_mo(float xishu)
     {
@@ -511,9 +510,9 @@ public class Guai_JiNeng
     {
         Quaternion a = new Quaternion();
         a.eulerAngles = new Vector3(0, 0, 0);
-        GameObject jiasu = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[49], guaidata.transform.position, a);
-        jiasu.GetComponent<texiao>().NEW(guaidata.gameObject);
-        jiasu.transform.localScale = guaidata.transform.localScale;
+        GameObject tx = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[49], guaidata.transform.position, a);
+        tx.GetComponent<texiao>().NEW(guaidata.gameObject);
+        tx.transform.localScale = guaidata.transform.localScale;
     }
     void zhongjia_xiaoguo_1_wushuang(float xishu)
     {
@@ -525,9 +524,9 @@ public class Guai_JiNeng
     {
         Quaternion a = new Quaternion();
         a.eulerAngles = new Vector3(0, 0, 0);
-        GameObject jiasu = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[50], guaidata.transform.position, a);
-        jiasu.GetComponent<texiao>().NEW(guaidata.gameObject);
-        jiasu.transform.localScale = guaidata.transform.localScale;
+        GameObject tx = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[50], guaidata.transform.position, a);
+        tx.GetComponent<texiao>().NEW(guaidata.gameObject);
+        tx.transform.localScale = guaidata.transform.localScale;
     }
     #endregion
     #region 护罩
@@ -578,9 +577,9 @@ public class Guai_JiNeng
     {
         Quaternion a = new Quaternion();
         a.eulerAngles = new Vector3(0, 0, 0);
-        GameObject shzedengjia = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[27], guaidata.transform.position, a);
-        shzedengjia.GetComponent<texiao>().NEW(guaidata.gameObject);
-        shzedengjia.transform.localScale = guaidata.transform.localScale;
+        GameObject tx = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[27], guaidata.transform.position, a);
+        tx.GetComponent<texiao>().NEW(guaidata.gameObject);
+        tx.transform.localScale = guaidata.transform.localScale;
     }
     #endregion
     #region 疾走
@@ -609,9 +608,9 @@ public class Guai_JiNeng
     {
         Quaternion a = new Quaternion();
         a.eulerAngles = new Vector3(0, 0, 0);
-        GameObject jiasu = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[29], guaidata.transform.position, a);
-        jiasu.GetComponent<texiao>().NEW(guaidata.gameObject);
-        jiasu.transform.localScale = guaidata.transform.localScale;
+        GameObject tx = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[29], guaidata.transform.position, a);
+        tx.GetComponent<texiao>().NEW(guaidata.gameObject);
+        tx.transform.localScale = guaidata.transform.localScale;
     }
     #endregion
     #region 分裂
@@ -624,12 +623,8 @@ public class Guai_JiNeng
             GuaiData new_guaida = CHI.Get_CHI.Instantiate_GuaiData(GameData.gamedata.Guai[guaidata.moxing], guaidata.transform.position, guaidata.transform.rotation);
             // Each child gets 30% of the parent's maximum health, truncated. 1000 gives 300.
             int hpmax = (int)(guaidata.Hp_max * 0.3);
-            int col_r = 1;
-            int hujia = guaidata.hujia_;
-            int mokang = guaidata.mokang_;
             // Children get ability 无, so they never split again and the split cannot recurse.
-            Guai_JiNeng_enum guai_jineng=Guai_JiNeng_enum.无;
-            new_guaida.new_guai_shezhi(hpmax, guaidata.hujia_leixing, hujia, mokang, guaidata.max_speed, 0, col_r, "分裂小怪", new Vector3(0.3f, 0.3f, 0.3f), guaidata.caidian, guai_jineng);
+            new_guaida.new_guai_shezhi(hpmax, guaidata.hujia_leixing, guaidata.hujia_, guaidata.mokang_, guaidata.max_speed, 0, 1, "分裂小怪", new Vector3(0.3f, 0.3f, 0.3f), guaidata.caidian, Guai_JiNeng_enum.无);
             // The model index is copied after setup so the children can themselves be identified
             // by model.
             new_guaida.moxing = guaidata.moxing;

@@ -72,8 +72,7 @@ public class landing : MonoBehaviour {
 					if (GameUser.getInstance().isLogined())//如果已登录;(显示登录在信息UI);
 					{
 						if (GameUser.getInstance().getUserID().Length> 13) {
-							string a = GameUser.getInstance().getUserID();
-							denglu_text.text = a.Substring(0, 13) + "...";
+							denglu_text.text = GameUser.getInstance().getUserID().Substring(0, 13) + "...";
 						} else {
 						denglu_text.text = GameUser.getInstance().getUserID();
 						}
@@ -169,7 +168,7 @@ public class landing : MonoBehaviour {
 							denglu();
 				        	Debug.Log("a1");
 				break;
-			case 1:///登陆启动SDK设置的参数;
+			case 1://登陆启动SDK设置的参数;
 							sdk_start();
                             Debug.Log("a2");
 				break;
@@ -385,17 +384,17 @@ public class landing : MonoBehaviour {
 
 
 	//============获取xml相关字段==================
-	void ReadXMLMono(WWW getDate)
+	void ReadXMLMono(WWW xml)
 	{
-		XmlDocument myXmlDly = new XmlDocument();
-		myXmlDly.XmlResolver = null;
-		string xmlStr = System.Text.Encoding.UTF8.GetString(getDate.bytes, 0, getDate.bytes.Length);
-		myXmlDly.LoadXml(xmlStr.Replace("\uFEFF<?xml version=\"1.0\" encoding=\"UTF-8\"?>", string.Empty));
+		XmlDocument xmlDoc = new XmlDocument();
+		xmlDoc.XmlResolver = null;
+		string xmlStr = System.Text.Encoding.UTF8.GetString(xml.bytes, 0, xml.bytes.Length);
+		xmlDoc.LoadXml(xmlStr.Replace("\uFEFF<?xml version=\"1.0\" encoding=\"UTF-8\"?>", string.Empty));
 
 		XmlNodeList nodeList = null;
 		try
 		{
-			nodeList = SelectNodeFromXmlDocument(myXmlDly, "game").ChildNodes;
+			nodeList = SelectNodeFromXmlDocument(xmlDoc, "game").ChildNodes;
 			
 		}
 		catch
@@ -485,8 +484,7 @@ public class landing : MonoBehaviour {
 	/// <returns></returns>
 	public XmlNode SelectNodeFromXmlDocument(XmlDocument XmlDoc, string NodeName)
 	{
-		XmlNode root = XmlDoc.SelectSingleNode(NodeName);
-		return root;
+		return XmlDoc.SelectSingleNode(NodeName);
 	}
 
 	#endregion
@@ -651,12 +649,12 @@ public class landing : MonoBehaviour {
 	}
 	#endregion
 	#region 网络存档
-	int sj_keji(GAMEDATASAVE gameseva)
+	int sj_keji(GAMEDATASAVE gamesave)
 	{
 		int sj_keji = 0;
-		for (int i = 0; i < gameseva.kejishu.Count; i++)
+		for (int i = 0; i < gamesave.kejishu.Count; i++)
 		{
-			sj_keji += gameseva.kejishu[i].nowji;
+			sj_keji += gamesave.kejishu[i].nowji;
 		}
 
 		return sj_keji;
@@ -664,25 +662,24 @@ public class landing : MonoBehaviour {
 	}
 	public void wangluo_save(GAMEDATASAVE gamesave)
 	{
-		bool eer = false;
-		Text t_sweetsugar =loading_text;
-		t_sweetsugar.text = "ERROR.";
+		bool cuowu = false;
+		loading_text.text = "ERROR.";
 		if (gamesave.gamebi > gamesave.zj_jinbi+5000 ||  gamesave.keyanbi > gamesave.zj_yinbi || PlayerPrefs.GetInt("gongji_dqzb") == 1)
 		{
-			t_sweetsugar.text = "数据异常.";
-			eer = true;
+			loading_text.text = "数据异常.";
+			cuowu = true;
 		}
 		if (!GameUser.getInstance().isLogined())
 		{
-			t_sweetsugar.text +="未登录.";
-			eer = true;
+			loading_text.text +="未登录.";
+			cuowu = true;
 		}
 		else if (gamesave.user_id != GameUser.getInstance().getUserID())
 		{
-			t_sweetsugar.text += "存档保存出现错误";
-			eer = true;
+			loading_text.text += "存档保存出现错误";
+			cuowu = true;
 		}
-		if (!eer)
+		if (!cuowu)
 		{
 			string url = "http://game.example/KHD/gamesave.php";//地址后面K注意大小写
 			WWWForm form = new WWWForm();
@@ -697,8 +694,7 @@ public class landing : MonoBehaviour {
 	}
 	IEnumerator www_wangluo_save(string u, WWWForm f)
 	{
-		var text = loading_text;
-		text.text = "正在网络保存...";
+		loading_text.text = "正在网络保存...";
 		var www = new WWW(u, f);
 		yield return www;
 
@@ -706,16 +702,16 @@ public class landing : MonoBehaviour {
 		{
 			if (www.text == "save_ok")
 			{
-				text.text = "网络保存成功";
+				loading_text.text = "网络保存成功";
 			}
 			else
 			{
-				text.text = "e:" + www.text;
+				loading_text.text = "e:" + www.text;
 			}
 		}
 		else
 		{
-			text.text = "网络保存失败";
+			loading_text.text = "网络保存失败";
 		}
 	}
 	#endregion
