@@ -48,8 +48,7 @@ public class GONGJI : MonoBehaviour
 
         // The bullet prefab is picked by the enum's integer value, so the order of
         // GameObject_zidan must match the order of zidan_leixing.
-        ZIDAN ad = CHI.Get_CHI.Instantiate_ZIDAN(GameObject_zidan[((int)zidan)] , tadata.paokou.position , tadata.paokou.rotation);
-        ad.zd(CHI.Get_CHI.GetChi_Guaidata(now_mubiao.gameObject), tadata, zidan_xiaoguo);
+        CHI.Get_CHI.Instantiate_ZIDAN(GameObject_zidan[((int)zidan)] , tadata.paokou.position , tadata.paokou.rotation).zd(CHI.Get_CHI.GetChi_Guaidata(now_mubiao.gameObject), tadata, zidan_xiaoguo);
         
 
     }
@@ -113,13 +112,13 @@ public class GONGJI : MonoBehaviour
         {
             // Percentage fire damage plus a flat part. For example, 0.2 and skill 500 give 100,
             // and Texiao_huo_gd is added on top of that.
-            long a = (long)((tadata.Texiao_huo * 100 * tadata.zong_jineng) / 100) + tadata.Texiao_huo_gd;
+            long huosh = (long)((tadata.Texiao_huo * 100 * tadata.zong_jineng) / 100) + tadata.Texiao_huo_gd;
             //计算商店buffer伤害
             if (guaidata.Shang_buff > 0)
             {
-                a = a * (100 + guaidata.Shang_buff) / 100;
+                huosh = huosh * (100 + guaidata.Shang_buff) / 100;
             }
-            guaidata.mofashanghai(a, tadata);
+            guaidata.mofashanghai(huosh, tadata);
         }
 
         //塔造成转圈伤害
@@ -131,10 +130,10 @@ public class GONGJI : MonoBehaviour
             tadata.cd2(4.5f);
             tadata.DANCANG -= 5;
 
-            GameObject ad = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[11], tadata.paotai.position, tadata.paotai.rotation);
-            ad.GetComponent<texiao_jineng>().NEW(tadata);
+            GameObject zhuanquan = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[11], tadata.paotai.position, tadata.paotai.rotation);
+            zhuanquan.GetComponent<texiao_jineng>().NEW(tadata);
             // The spawned effect is parented to the tower so that it follows it.
-            ad.transform.parent = tadata.transform; //暂时  为了让更换
+            zhuanquan.transform.parent = tadata.transform; //暂时  为了让更换
         }
 
         //塔造成蓄力打击
@@ -161,12 +160,10 @@ public class GONGJI : MonoBehaviour
 
             if (!FPS.fps_open())
             {
-                Quaternion texiao_ding;
-                texiao_ding = new Quaternion();
+                Quaternion texiao_ding = new Quaternion();
                 texiao_ding.eulerAngles = new Vector3(65, 0, 0);
 
-                GameObject ad1 = GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[21], tadata.transform.position, texiao_ding);
-                ad1.GetComponent<up_3dtext>().NEW(huoqu_money + "", Color.yellow);
+                GameData.gamedata.chu_GameObject(GameData.gamedata.Texiao_on[21], tadata.transform.position, texiao_ding).GetComponent<up_3dtext>().NEW(huoqu_money + "", Color.yellow);
             }
             GameData.gamedata.money += huoqu_money;
             // The monster's gold is zeroed, so it can be plundered only once.
@@ -328,14 +325,14 @@ public class GONGJI : MonoBehaviour
         //雷系 电伤害
         if (tadata.dianji != null)
         {
-            float dianshanghai = 4f;
+            float beishu = 4f;
             if (GameData.gamedata.game_xkj.dian_jineng)
             {
-                dianshanghai *= 1 + GameData.gamedata.game_xkj.dian_jineng_x;
+                beishu *= 1 + GameData.gamedata.game_xkj.dian_jineng_x;
             }
             // Worked example: attack 100 times 4, plus skill 50, gives 450. With dianji_DL 5 it
             // becomes 450*(10+10)/10 = 900.
-            int shanghai = ((int)(tadata.zong_Gongji * dianshanghai) + tadata.zong_jineng) * (10 + tadata.dianji_DL * 2) / 10;
+            int shanghai = ((int)(tadata.zong_Gongji * beishu) + tadata.zong_jineng) * (10 + tadata.dianji_DL * 2) / 10;
 
             guaidata.mofashanghai(shanghai, tadata);
             //电  冰冻 中可以造成额外伤害
@@ -590,14 +587,12 @@ public class GONGJI : MonoBehaviour
         guaidata.shoushang(tadata.zong_Gongji, tadata);
         jiance_jineng(tadata, guaidata, zidan);
 
-        int jinshe = tadata.texiao_tanshe;
-
         // Nearby monsters (layer mask 512) are gathered only on the first hit and reused for every
         // later bounce.
         if (zidan.gongjicishu == 0) { zidan.coll = Physics.OverlapSphere(zidan.transform.position, 50, 512); }
 
         // Bouncing stops once texiao_tanshe bounces are used or no other collider was found.
-        if (zidan.coll.Length > 1 && zidan.gongjicishu < jinshe)
+        if (zidan.coll.Length > 1 && zidan.gongjicishu < tadata.texiao_tanshe)
         {
             int a;
             int b = 0;
@@ -661,12 +656,12 @@ public class GONGJI : MonoBehaviour
     private void xiaoguo_6(TaData tadata, GuaiData guaidata, ZIDAN zidan)
     {
         // The base explosion radius is 15, widened by the game_xkj bonus.
-        int baozafanwei = 15;
+        int baozhafanwei = 15;
         if (GameData.gamedata.game_xkj.baozha)
         {
-            baozafanwei += GameData.gamedata.game_xkj.baozha_x;
+            baozhafanwei += GameData.gamedata.game_xkj.baozha_x;
         }
-        Collider[] targetArr = Physics.OverlapSphere(guaidata.transform.position, baozafanwei, 512);
+        Collider[] targetArr = Physics.OverlapSphere(guaidata.transform.position, baozhafanwei, 512);
 
         for (int a = 0; a < targetArr.Length; a++)
         {
@@ -697,12 +692,12 @@ public class GONGJI : MonoBehaviour
     /// </summary>
     void xiaoguo_7(TaData tadata, GuaiData guaidata, ZIDAN zidan)
     {
-        int baozafanwei = 15;
+        int baozhafanwei = 15;
         if (GameData.gamedata.game_xkj.baozha)
         {
-            baozafanwei += GameData.gamedata.game_xkj.baozha_x;
+            baozhafanwei += GameData.gamedata.game_xkj.baozha_x;
         }
-        Collider[] targetArr = Physics.OverlapSphere(guaidata.transform.position, baozafanwei, 512);//寻找所有碰撞范围内物体
+        Collider[] targetArr = Physics.OverlapSphere(guaidata.transform.position, baozhafanwei, 512);//寻找所有碰撞范围内物体
         for (int a = 0; a < targetArr.Length; a++)
         {
             GuaiData target = CHI.Get_CHI.GetChi_Guaidata(targetArr[a].gameObject);

@@ -857,9 +857,8 @@ public partial class JiNeng
 		case jineng.利息1:
 			dianshu = 800;
 			if (game_xkj.lixi) {
-				// The interest cap bonus is a fixed +80 here, not a game_xkj value. The base cap
-				// of 800 is the same for all three tiers.
-				dianshu += 80;
+				// The base cap of 800 is the same for all three tiers.
+				dianshu += game_xkj.lixi_x;
 				yijixing++;
 			}
 			tes = "利息1:每波增加铜币.(当前铜币0.3%)(最高5%,<color=yellow>" + dianshu + "铜币</color>)";
@@ -867,7 +866,7 @@ public partial class JiNeng
 		case jineng.利息2:
 			dianshu = 800;
 			if (game_xkj.lixi) {
-				dianshu += 80;
+				dianshu += game_xkj.lixi_x;
 				yijixing++;
 			}
 			tes = "利息2:每波增铜币.(当前铜币0.6%)(最高5%,<color=yellow>" + dianshu + "铜币</color>)";
@@ -875,7 +874,7 @@ public partial class JiNeng
 		case jineng.利息3:
 			dianshu = 800;
 			if (game_xkj.lixi) {
-				dianshu += 80;
+				dianshu += game_xkj.lixi_x;
 				yijixing++;
 			}
 			tes = "利息3:每波增加铜币.(当前铜币1%)(最高5%,<color=yellow>" + dianshu + "铜币</color>)";
@@ -2521,8 +2520,8 @@ public partial class JiNeng
 		case jineng.大地愤怒1:
 			dianshu = 3;
 			if (game_xkj.dadifennu) {
-				// The trigger chance adds dadifennu_x truncated to int to the base of 3, 6 or 9.
-				dianshu += (int)(game_xkj.dadifennu_x);
+				// The trigger chance adds dadifennu_x to the base of 3, 6 or 9.
+				dianshu += game_xkj.dadifennu_x;
 				yijixing++;
 			}
 			tes = "大地愤怒1(前触):攻击时有<color=yellow>" + dianshu + "%</color>几率触发。眩晕范围内敌人3秒。（附带特效）";
@@ -2530,7 +2529,7 @@ public partial class JiNeng
 		case jineng.大地愤怒2:
 			dianshu = 6;
 			if (game_xkj.dadifennu) {
-				dianshu += (int)(game_xkj.dadifennu_x);
+				dianshu += game_xkj.dadifennu_x;
 				yijixing++;
 			}
 			tes = "大地愤怒2(前触):攻击时有<color=yellow>" + dianshu + "%</color>几率触发。眩晕范围内敌人3秒。（附带特效）";
@@ -2538,7 +2537,7 @@ public partial class JiNeng
 		case jineng.大地愤怒3:
 			dianshu = 9;
 			if (game_xkj.dadifennu) {
-				dianshu += (int)(game_xkj.dadifennu_x);
+				dianshu += game_xkj.dadifennu_x;
 				yijixing++;
 			}
 			tes = "大地愤怒3(前触):攻击时有<color=yellow>" + dianshu + "%</color>几率触发。眩晕范围内敌人3秒。（附带特效）";
@@ -2555,9 +2554,9 @@ public partial class JiNeng
 		case jineng.击碎1:
 			dianshu = 2;
 			if (game_xkj.sueijia) {
-				// The armour shred adds sueijia_x truncated to int. Tiers 4 to 6 are the sniper
+				// The armour shred adds sueijia_x. Tiers 4 to 6 are the sniper
 				// variants, with their own bases of 1, 2 and 3.
-				dianshu += (int)(game_xkj.sueijia_x);
+				dianshu += game_xkj.sueijia_x;
 				yijixing++;
 			}
 			tes = "击碎1(特效):攻击时有6%几率触发。永久降低敌人护甲<color=yellow>-" + dianshu + "</color>。(可叠加)";
@@ -2565,7 +2564,7 @@ public partial class JiNeng
 		case jineng.击碎2:
 			dianshu = 4;
 			if (game_xkj.sueijia) {
-				dianshu += (int)(game_xkj.sueijia_x);
+				dianshu += game_xkj.sueijia_x;
 				yijixing++;
 			}
 			tes = "击碎2(特效):攻击时有10%几率触发。永久降低敌人护甲<color=yellow>-" + dianshu + "</color>。(可叠加)";
@@ -2573,7 +2572,7 @@ public partial class JiNeng
 		case jineng.击碎3:
 			dianshu = 6;
 			if (game_xkj.sueijia) {
-				dianshu += (int)(game_xkj.sueijia_x);
+				dianshu += game_xkj.sueijia_x;
 				yijixing++;
 			}
 			tes = "击碎3(特效):攻击时有15%几率触发。永久降低敌人护甲<color=yellow>-" + dianshu + "</color>。(可叠加)";
@@ -2581,7 +2580,7 @@ public partial class JiNeng
 		case jineng.击碎4:
 			dianshu = 1;
 			if (game_xkj.sueijia) {
-				dianshu += (int)(game_xkj.sueijia_x);
+				dianshu += game_xkj.sueijia_x;
 				yijixing++;
 			}
 			tes = "击碎1(狙)(特效):攻击时有50%几率触发。永久降低敌人护甲<color=yellow>-" + dianshu + "</color>。(可叠加)";
@@ -2589,7 +2588,7 @@ public partial class JiNeng
 		case jineng.击碎5:
 			dianshu = 2;
 			if (game_xkj.sueijia) {
-				dianshu += (int)(game_xkj.sueijia_x);
+				dianshu += game_xkj.sueijia_x;
 				yijixing++;
 			}
 			tes = "击碎2(狙)(特效):攻击时有75%几率触发。永久降低敌人护甲<color=yellow>-" + dianshu + "</color>。(可叠加)";
@@ -2597,7 +2596,7 @@ public partial class JiNeng
 		case jineng.击碎6:
 			dianshu = 3;
 			if (game_xkj.sueijia) {
-				dianshu += (int)(game_xkj.sueijia_x);
+				dianshu += game_xkj.sueijia_x;
 				yijixing++;
 			}
 			tes = "击碎3(狙)(特效):击中敌人，永久降低敌人护甲<color=yellow>-" + dianshu + "</color>。(可叠加)";

@@ -411,12 +411,12 @@ public partial class JiNeng
                 jineng_float[1] = tadata.texiao_tuhao_cd;
                 // Only allied objects tagged "Ta" receive the boost, over half the caster's total
                 // range, found through CHI.
-                List<TaData> inums = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
-                for (int i = 0; i < inums.Count; i++)
+                List<TaData> fujin_ta = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
+                for (int i = 0; i < fujin_ta.Count; i++)
                 {
-                    if (inums[i].tag == "Ta")
+                    if (fujin_ta[i].tag == "Ta")
                     {
-                        TaData ta = inums[i];
+                        TaData ta = fujin_ta[i];
                         // The boost is the base coefficient plus total skill over 4000, capped at
                         // 3. For example, a coefficient of 1.5 with skill 8000 gives 3.5, which is
                         // then capped to 3.
@@ -738,11 +738,11 @@ public partial class JiNeng
         {
             xishu += game_xkj.gh_suoyou_x;
         }
-        List<TaData> inums = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
-        for (int i = 0; i < inums.Count; i++)
-            if (inums[i].tag == "Ta")
+        List<TaData> fujin_ta = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
+        for (int i = 0; i < fujin_ta.Count; i++)
+            if (fujin_ta[i].tag == "Ta")
             {
-                TaData ta = inums[i];
+                TaData ta = fujin_ta[i];
                 if (ta.jichu_gongji2 * xishu >= ta.Guanghuan_gongji)
                 {
                     ta.Guanghuan_gongji = (int)(ta.jichu_gongji2 * xishu);
@@ -761,11 +761,11 @@ public partial class JiNeng
         {
             xishu += game_xkj.gh_suoyou_x;
         }
-        List<TaData> inums = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
-        for (int i = 0; i < inums.Count; i++)
-            if (inums[i].tag == "Ta")
+        List<TaData> fujin_ta = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
+        for (int i = 0; i < fujin_ta.Count; i++)
+            if (fujin_ta[i].tag == "Ta")
             {
-                TaData ta = inums[i];
+                TaData ta = fujin_ta[i];
                 if (ta.jichu_sudu2 * xishu >= ta.Guanghuan_sudu)
                 {
                     ta.Guanghuan_sudu = ta.jichu_sudu2 * xishu;
@@ -785,11 +785,11 @@ public partial class JiNeng
         {
             xishu += game_xkj.gh_suoyou_x;
         }
-        List<TaData> inums = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
-        for (int i = 0; i < inums.Count; i++)
-            if (inums[i].tag == "Ta")
+        List<TaData> fujin_ta = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
+        for (int i = 0; i < fujin_ta.Count; i++)
+            if (fujin_ta[i].tag == "Ta")
             {
-                TaData ta = inums[i];
+                TaData ta = fujin_ta[i];
                 if (ta.jichu_fanwei2 * xishu >= ta.Guanghuan_fanwei)
                 {
                     ta.Guanghuan_fanwei = (int)(ta.jichu_fanwei2 * xishu);
@@ -812,11 +812,11 @@ public partial class JiNeng
         {
             xishu += game_xkj.gh_suoyou_x;
         }
-        List<TaData> inums = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
-        for (int i = 0; i < inums.Count; i++)
-            if (inums[i].tag == "Ta")
+        List<TaData> fujin_ta = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
+        for (int i = 0; i < fujin_ta.Count; i++)
+            if (fujin_ta[i].tag == "Ta")
             {
-                TaData ta = inums[i];
+                TaData ta = fujin_ta[i];
                 if (ta.jichu_jineng2 * xishu >= ta.Guanghuan_jineng)
                 {
                     ta.Guanghuan_jineng = (int)(ta.jichu_jineng2 * xishu);
@@ -837,11 +837,11 @@ public partial class JiNeng
         {
             xishu += game_xkj.gh_suoyou_x;
         }
-        List<TaData> inums = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
-        for (int i = 0; i < inums.Count; i++)
-            if (inums[i].tag == "Ta")
+        List<TaData> fujin_ta = CHI.Get_CHI.tadata_juli(tadata.transform.position, tadata.zong_fanwei / 2);
+        for (int i = 0; i < fujin_ta.Count; i++)
+            if (fujin_ta[i].tag == "Ta")
             {
-                TaData ta = inums[i];
+                TaData ta = fujin_ta[i];
                 if (ta.DNACANG_HUANDAN_sudu * xishu >= ta.Guanghuan_chongneng)
                 {
                     ta.Guanghuan_chongneng = ta.DNACANG_HUANDAN_sudu * xishu;
@@ -1097,7 +1097,7 @@ public partial class JiNeng
     }
 
     /// <summary>
-    /// Range and coefficient add up on tadata. The first instance to register keeps the slot.
+    /// Chance and armour taken add up on tadata. The first instance to register keeps the slot.
     /// </summary>
     void jineng_xiaoguo_sueijia(int jl,int xishu)
     {
