@@ -73,8 +73,7 @@ public class CHUGUAIKOU : MonoBehaviour {
 
 	public Vector3 chuguai_zuobiao()
 	{
-		Vector3 hh = chuguaidian[Random.Range(0, chuguaidian.Length)].position;
-		return hh;
+		return chuguaidian[Random.Range(0, chuguaidian.Length)].position;
 	}
 
 

@@ -102,12 +102,12 @@ public class Guai_GO : MonoBehaviour
                     }
                     break;
                 case "LuBiao_YH":
-                    float yi;
-                    if (guaidata.chenghao == "老板") yi = 4;
-                    else yi = 2;
-                    if (guaidata.guai_jineng.get_guai_jineng == Guai_JiNeng_enum.有钱人1) yi *= 1.5f;
-                    if (guaidata.guai_jineng.get_guai_jineng == Guai_JiNeng_enum.有钱人2) yi *= 2;
-                    int qian = (int)(guaidata.Renkou * yi);
+                    float beishu;
+                    if (guaidata.chenghao == "老板") beishu = 4;
+                    else beishu = 2;
+                    if (guaidata.guai_jineng.get_guai_jineng == Guai_JiNeng_enum.有钱人1) beishu *= 1.5f;
+                    if (guaidata.guai_jineng.get_guai_jineng == Guai_JiNeng_enum.有钱人2) beishu *= 2;
+                    int qian = (int)(guaidata.Renkou * beishu);
                     // Bounty gain is Renkou × multiplier, raised 10% per tech level plus a flat
                     // amount. For example, Renkou 3 with a multiplier of 2 at tech 2 gives 6 × 1.2
                     // + 2 = 9.
@@ -117,11 +117,11 @@ public class Guai_GO : MonoBehaviour
                     break;
                 case "LuBiao_HP":
                     go_nextlubiao(lubiao.next_lubiao[UnityEngine.Random.Range(0, lubiao.next_lubiao.Length)].position);
-                    int Phehe;
-                    if (guaidata.chenghao == "老板") Phehe = 6;
-                    else Phehe = 30;
+                    int huifu;
+                    if (guaidata.chenghao == "老板") huifu = 6;
+                    else huifu = 30;
                     // Bosses heal 6% of max HP and others 30%, capped at max.
-                    guaidata.Hp_now += guaidata.Hp_max * Phehe / 100;
+                    guaidata.Hp_now += guaidata.Hp_max * huifu / 100;
                     if (guaidata.Hp_now > guaidata.Hp_max) guaidata.Hp_now = guaidata.Hp_max;
                     guaidata.xuetiao.newxuetiao();
                     lubiao.dh.Play();

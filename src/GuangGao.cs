@@ -60,9 +60,9 @@ public class GuangGao
             }
             // Parses the saved local time string, written and read in the invariant culture, so a
             // change of the device's culture does not break it.
-            DateTime year = System.Convert.ToDateTime(PlayerPrefs.GetString("GuangGaoTime_1"), System.Globalization.CultureInfo.InvariantCulture);
+            DateTime guanggao_time = System.Convert.ToDateTime(PlayerPrefs.GetString("GuangGaoTime_1"), System.Globalization.CultureInfo.InvariantCulture);
             // A cooldown of 10 minutes after the last recorded view.
-            if (DateTime.Now > year.AddMinutes(10))
+            if (DateTime.Now > guanggao_time.AddMinutes(10))
             {
                 return true;
             }
@@ -88,8 +88,8 @@ public class GuangGao
             {
                 return true;
             }
-            DateTime year = System.Convert.ToDateTime(PlayerPrefs.GetString("GuangGaoTime_2"), System.Globalization.CultureInfo.InvariantCulture);
-            if (DateTime.Now > year.AddMinutes(10))
+            DateTime guanggao_time = System.Convert.ToDateTime(PlayerPrefs.GetString("GuangGaoTime_2"), System.Globalization.CultureInfo.InvariantCulture);
+            if (DateTime.Now > guanggao_time.AddMinutes(10))
             {
                 return true;
             }
@@ -108,11 +108,11 @@ public class GuangGao
     }
     public static void SET_GuanggaoTime_1()
     {
-        PlayerPrefs.SetString("GuangGaoTime_1", string.Empty + System.DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        PlayerPrefs.SetString("GuangGaoTime_1", System.DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture));
     }
     public static void SET_GuanggaoTime_2()
     {
-        PlayerPrefs.SetString("GuangGaoTime_2", string.Empty + System.DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        PlayerPrefs.SetString("GuangGaoTime_2", System.DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture));
     }
     public static bool is_ads(int GG_lei)
     {

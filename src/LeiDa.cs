@@ -37,10 +37,9 @@ public class LeiDa : MonoBehaviour
     }
     public Collider Mubiao_Suoding()
     {
-        Collider c_ret = null;
         if (leida.Count > 0)
         {
-            bool Pansuan = false;
+            bool IS_jihuo = false;
 
             // An enemy picked in the UI overrides the tower's rule, but only while that enemy is
             // in this tower's list.
@@ -51,11 +50,11 @@ public class LeiDa : MonoBehaviour
                 if (c != null)
                 {
                     Mubiao = c;
-                    Pansuan = true;
+                    IS_jihuo = true;
                 }
             }
 
-            if (Pansuan == false)
+            if (IS_jihuo == false)
             {
                 // Mode 3 picks a new random enemy on every call, while mode 2 only picks again
                 // once the current target has left the list.
@@ -100,8 +99,7 @@ public class LeiDa : MonoBehaviour
         {
             Mubiao = null;
         }
-        c_ret = Mubiao;
-        return c_ret;
+        return Mubiao;
     }
 
     public Collider HP_zueiduo()

@@ -16,7 +16,7 @@ public class Penshe : MonoBehaviour
     /// </summary>
     void OnParticleCollision(GameObject other)
     {
-        if (other.gameObject.layer != 9)
+        if (other.layer != 9)
         {
             return;
         }
