@@ -123,12 +123,12 @@ public static class Scene1
         Next("LuBiao_10", "LuBiao_11", "LuBiao_11", "Portal_1");
         Next("Portal_0", "LuBiao_05");
         Next("Portal_1", "LuBiao_12");
-        Text1(lb["LuBiao_01"], "医疗站", "怪物经过时恢复30%生命(老板6%)。");
-        Text1(lb["LuBiao_03"], "军械库", "怪物经过时护甲和魔抗+10%+1，体型变大。");
-        Text1(lb["LuBiao_06"], "属性转换", "怪物经过时属性互换: 地<->火, 水<->风。");
-        Text1(lb["LuBiao_09"], "银行", "怪物经过时携带的铜币增加。");
-        Text1(lb["Portal_0"], "传送门", "怪物经过时被传送，怪物容纳上限-1。");
-        Text1(lb["Portal_1"], "传送门", "怪物经过时被传送。");
+        MarkerText(lb["LuBiao_01"], "医疗站", "怪物经过时恢复30%生命(老板6%)。");
+        MarkerText(lb["LuBiao_03"], "军械库", "怪物经过时护甲和魔抗+10%+1，体型变大。");
+        MarkerText(lb["LuBiao_06"], "属性转换", "怪物经过时属性互换: 地<->火, 水<->风。");
+        MarkerText(lb["LuBiao_09"], "银行", "怪物经过时携带的铜币增加。");
+        MarkerText(lb["Portal_0"], "传送门", "怪物经过时被传送，怪物容纳上限-1。");
+        MarkerText(lb["Portal_1"], "传送门", "怪物经过时被传送。");
 
         // In-battle research of the bounty marker.
         Game_Keji keji = Add<Game_Keji>(Obj("Keji_YinHang", map));
@@ -178,7 +178,7 @@ public static class Scene1
         gd.yidong_jianzhu = new[] { carjz };
     }
 
-    static void Text1(LuBiao l, string biaoti, string neirong)
+    static void MarkerText(LuBiao l, string biaoti, string neirong)
     {
         l.biaoti = biaoti;
         l.neirong = neirong;

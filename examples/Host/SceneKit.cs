@@ -1,7 +1,6 @@
 // Stand-in for what a Unity scene file holds: small helpers the scene builders use to make objects,
 // add components, give panels their UI children and wire buttons (what an onClick entry would name).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -65,7 +64,7 @@ public static class SceneKit
         GameObject go = Obj(name, parent);
         if (t == typeof(GameObject)) return go;
         if (t == typeof(Transform)) return go.transform;
-        if (t == typeof(RectTransform)) return go.GetComponent<RectTransform>() ?? (object)go.AddComponent<RectTransform>();
+        if (t == typeof(RectTransform)) return go.GetComponent<RectTransform>() ?? go.AddComponent<RectTransform>();
         return typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes).MakeGenericMethod(t).Invoke(go, null);
     }
 

@@ -21,7 +21,6 @@ namespace UnityEngine
             Time.Reset();
             Input.Reset();
             Physics.Reset();
-            Application.quitRequested = false;
             PlayerPrefs.UseStore(null);
             Errors.Clear();
         }

@@ -15,9 +15,7 @@ namespace UnityEngine
         public static RuntimePlatform platform => current;
         // The stand-in's own: the host chooses the platform.
         public static void SetPlatform(RuntimePlatform p) { current = p; }
-        // The stand-in's own: set by Quit; the host ends its loop on it.
-        public static bool quitRequested { get; internal set; }
-        public static void Quit() { quitRequested = true; Console.WriteLine("Application.Quit"); }
+        public static void Quit() { Console.WriteLine("Application.Quit"); }
     }
 
     public static class SystemInfo

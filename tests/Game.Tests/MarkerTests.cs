@@ -138,8 +138,7 @@ public class MarkerTests
         Assert.Equal(15 + 9, Passed("LuBiao_09").money);
 
         // A tap on the bank shows its text and its research level.
-        Input.Tap(new Vector3(At("LuBiao_09").x, At("LuBiao_09").z, 0));
-        EngineHost.Frames(2);
+        TestWorld.Tap(At("LuBiao_09").x, At("LuBiao_09").z);
         TISHIKUANG tishi = gd.gamectrl.TISHIKUANG;
         Assert.True(tishi.gameObject.activeSelf);
         Assert.Equal("银行", tishi.Text_biaoti.text);
@@ -165,8 +164,7 @@ public class MarkerTests
 
         // Off the spawn marker, a tap on it opens the enemy panel.
         Assert.True(TestWorld.RunUntil(() => jia.transform.position.x > At("LuBiao_00").x + 5, 200));
-        Input.Tap(new Vector3(jia.transform.position.x, jia.transform.position.z, 0));
-        EngineHost.Frames(2);
+        TestWorld.Tap(jia.transform.position.x, jia.transform.position.z);
         UI_Diren diren = gd.gamectrl.UI_DIREN;
         Assert.Same(jia, diren.guaidata);
         Assert.Equal("战甲：护甲*100%。", diren.Text_jineng.text);
@@ -185,14 +183,13 @@ public class MarkerTests
     [Fact]
     public void The_shield_blocks_bullets_until_its_blocks_are_used_up()
     {
-        GameData gd = TestWorld.Battle();
+        TestWorld.Battle();
         // A boss gets ten times the blocks.
         GuaiData boss = Spawn(new Vector3(90, 0, 30), Guai_JiNeng_enum.大护罩, "老板");
         Assert.Equal(200, boss.fanghuzhao.gedang_now);
 
         // A machine-gun tower on the plot at (25, 20), a shielded monster standing in its range.
-        Input.Tap(new Vector3(25, 20, 0));
-        EngineHost.Frames(2);
+        TestWorld.Tap(25, 20);
         TestWorld.Click("jianzao_0");
         TestWorld.Click("jianzao_0");
         Assert.Single(CHI.Get_CHI.CHI_Tadata);

@@ -13,14 +13,6 @@ public class PanelTests
         return GameData.gamedata.gamectrl.UI_SHENGJI;
     }
 
-    static void Skill(TaData ta, jineng jn)
-    {
-        JiNeng j = new JiNeng();
-        j.set_jineng(jn, ta);
-        ta.beidong.Add(j);
-        ta.NEW();
-    }
-
     [Fact]
     public void Tapping_a_tower_shows_its_stats_and_points_are_spent_one_or_all_at_once()
     {
@@ -233,7 +225,7 @@ public class PanelTests
     [Fact]
     public void An_ability_raises_the_towers_total_until_its_time_runs_out()
     {
-        GameData gd = TestWorld.Battle(0, () => TD_static.guwu = 1);
+        TestWorld.Battle(0, () => TD_static.guwu = 1);
         TaData ta = Build(0);
         UI_SHENGJI s = Open(ta);
         Assert.True(s.guwu_button.gameObject.activeSelf);

@@ -54,7 +54,7 @@ public class SkillTests
     [Fact]
     public void Poison_and_ice_reach_the_monsters_the_tower_hits()
     {
-        GameData gd = TestWorld.Battle();
+        TestWorld.Battle();
         TaData ta = Build(0);
         Skill(ta, jineng.毒I);
         Skill(ta, jineng.寒冰攻击I);
@@ -108,8 +108,7 @@ public class SkillTests
         Assert.Contains(ta.texiao_tuhao, gd.hao_kjj);
         int gj = Attack(ta);
         gd.money = 1000;
-        Input.Tap(new Vector3(ta.transform.position.x, ta.transform.position.z, 0));
-        EngineHost.Frames(2);
+        Tap(ta.transform.position.x, ta.transform.position.z);
 
         // The gun's own 乾坤1 is the first skill button.
         TestWorld.Click("jineng_button_1");
@@ -195,8 +194,7 @@ public class SkillTests
         Assert.Equal(Color.red, ta[5].sueiji.Find(j => j.get_jineng == jineng.攻击光环6).get_jineng_color());
         Assert.Equal(Color.blue, ta[2].sueiji.Find(j => j.get_jineng == jineng.强化暴击III).get_jineng_color());
         // Both active skills of the first tower (乾坤1, 土豪1) from its panel.
-        Input.Tap(new Vector3(ta[0].transform.position.x, ta[0].transform.position.z, 0));
-        EngineHost.Frames(2);
+        Tap(ta[0].transform.position.x, ta[0].transform.position.z);
         TestWorld.Click("jineng_button_0");
         TestWorld.Click("jineng_button_1");
         Assert.True(ta[0].texiao_huihuo_IS);
@@ -328,7 +326,7 @@ public class SkillTests
         ta.texiao_sougua = 100;
         GuaiData g = Monster(45, 30, 10000, ShuXing.火, 0, 8);
         int money = gd.money;
-        ZIDAN z = CHI.Get_CHI.Instantiate_ZIDAN(gd.JINENG.GameObject_zidan[0], ta.paokou.position, ta.paokou.rotation);
+        ZIDAN z = CHI.Get_CHI.Instantiate_ZIDAN(gd.JINENG.GameObject_zidan[(int)zidan_leixing.石头], ta.paokou.position, ta.paokou.rotation);
         z.zd(g, ta, zidan_xiaoguo.普攻);
         Assert.True(TestWorld.RunUntil(() => z == null, 200));
 

@@ -90,7 +90,7 @@ public static class TestWorld
         GameData gd = GameData.gamedata;
         GuaiData g = gd.chu_GameObject(gd.Guai[0], new Vector3(x, 0, z), new Quaternion()).GetComponent<GuaiData>();
         gd.nowGuai += 1;
-        g.new_guai_shezhi(hp, lei, hujia, 0, speed, 1, money, "测试怪-", new Vector3(1, 1, 1), 0, Guai_JiNeng_enum.无);
+        g.new_guai_shezhi(hp, lei, hujia, 0, speed, 1, money, "测试怪-", Vector3.one, 0, Guai_JiNeng_enum.无);
         return g;
     }
 

@@ -197,7 +197,7 @@ public class TowerTests
     [Fact]
     public void A_spray_particle_hit_reaches_the_monster_through_Penshe()
     {
-        GameData gd = TestWorld.Battle();
+        TestWorld.Battle();
         TaData ta = Build(0, 3);
         Assert.Equal(TA_FL.喷射, ta.ta_fl);
         GuaiData guai = Monster(90, 50, 10000, ShuXing.火, 0, 8);
