@@ -319,13 +319,13 @@ public class GameChuguai : MonoBehaviour {
 		// has it.
 		switch (nandu)
         {
-			case (0):
+			case 0:
 				if (now_xiaobo.bo_name == "老板")
 				{
 					GJ_ = gjn;
 				}
 				break;
-			case (1):
+			case 1:
 				if (now_xiaobo.bo_name == "老板")
 				{
 					GJ_ = gjn;
@@ -336,7 +336,7 @@ public class GameChuguai : MonoBehaviour {
 					GJ_ = gjn;
 				}
 				break;
-			case (2):
+			case 2:
 				if (now_xiaobo.bo_name == "老板")
 				{
 					GJ_ = gjn;

@@ -547,8 +547,7 @@ public class GuaiData : MonoBehaviour
     //-------------------↓颜色变换
     public void yanse()
     {
-        Color color;
-        color = new Color();
+        Color color = new Color();
         // Colour priority runs stun, then poison, then frost, then fire. Super armour shows red
         // instead of the stun, frost or normal colour.
         if (Bing.bing_time <= 0 && Du.du_time <= 0 && guaigo.xuanyun_time <= 0 && huo_yuansu == null)
