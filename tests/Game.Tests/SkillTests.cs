@@ -343,8 +343,8 @@ public class SkillTests
         Assert.Empty(EngineHost.Errors);
     }
 
-    // In GONGJI's explosions, splash and bounce and in LeiDa.HP_zueiduo, a monster killed this frame (out of the
-    // registry, not yet destroyed) or destroyed since the radar's last prune is passed over.
+    // In GONGJI's explosions, splash and bounce and in LeiDa.HP_zueiduo, a monster killed this frame
+    // (out of the registry, not yet destroyed) or destroyed since the radar's last prune is passed over.
     [Fact]
     public void Area_hits_bounces_and_the_radar_pass_over_a_monster_that_died_this_frame()
     {
